@@ -236,7 +236,7 @@ namespace SGDeck
 									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Glyph = missions.ElementAt(i).glyph;
 									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Difficulty = missions.ElementAt(i).difficulty;
 									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Revive = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].GameText = missions.ElementAt(i).gt;
 									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].ID = missions.ElementAt(i).id;
 									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_cult_num++;
@@ -248,7 +248,7 @@ namespace SGDeck
 									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Glyph = missions.ElementAt(i).glyph;
 									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Difficulty = missions.ElementAt(i).difficulty;
 									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Revive = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].GameText = missions.ElementAt(i).gt;
 									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].ID = missions.ElementAt(i).id;
 									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_sci_num++;
@@ -260,7 +260,7 @@ namespace SGDeck
 									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Glyph = missions.ElementAt(i).glyph;
 									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Difficulty = missions.ElementAt(i).difficulty;
 									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Revive = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].GameText = missions.ElementAt(i).gt;
 									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].ID = missions.ElementAt(i).id;
 									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_comb_num++;
@@ -272,7 +272,7 @@ namespace SGDeck
 									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Glyph = missions.ElementAt(i).glyph;
 									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Difficulty = missions.ElementAt(i).difficulty;
 									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Revive = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].GameText = missions.ElementAt(i).gt;
 									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].ID = missions.ElementAt(i).id;
 									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_ing_num++;

@@ -1,4 +1,4 @@
-using SGDeck.Cards;
+using Cards;
 using System;
 using System.Xml;
 using System.IO;
@@ -8,28 +8,7 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 
 namespace SGDeck{
-    public class MainForm : System.Windows.Forms.Form{
-        private System.Windows.Forms.ToolStripButton tssavedeck;
-        private System.Windows.Forms.ToolStripStatusLabel tsstatus;
-        private static Mission mission;
-        private static Character character;
-        private static Event eventc;
-        private static Gear gear;
-        private static Obstacle obstacle;
-        private static Adversary adversary;
-        private static Deck _deck;
-        private static List<Mission> missions;
-        private static List<Character> characters;
-        private static List<Event> events;
-        private static List<Gear> gears;
-        private static List<Obstacle> obstacles;
-        private static List<Adversary> adversarys;
-        private static List<Deck> deck;
-        private static List<Collection> collection;
-        private static string deck_path;
-        private static string collection_path;
-        private static string carddb_version;
-
+    public partial class MainForm : System.Windows.Forms.Form{
         /**
           * Load cards
           */
@@ -314,8 +293,10 @@ namespace SGDeck{
                     key.Close();
 
                     // A new collection starts empty in memory. The file itself is written only by
-                    // write_collection.
+                    // write_collection, here at once, so that load_collection and the next start
+                    // find it.
                     collection.Clear();
+                    write_collection();
                     tsstatus.Text = "New Collection Created";
                     return true;
                 }
@@ -709,7 +690,7 @@ namespace SGDeck{
                 write_deck();
 
                 //update ui
-                string[] sp = saveFileDialog.FileName.Split('\\');
+                string[] sp = saveFileDialog.FileName.Split('\\', '/');
                 this.Text = "SGDeck - " + sp.Last();
                 tsstatus.Text = "Loaded " + sp.Last() + " deck";
             }

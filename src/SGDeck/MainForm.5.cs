@@ -34,10 +34,11 @@ namespace SGDeck {
 
                         load_deck();
 
-                        // Splitting on backslash leaves the bare file name as the last element.
+                        // Splitting on backslash and slash (Mono's separator) leaves the bare file
+                        // name as the last element.
                         // For example, "C:\decks\mydeck.xml" gives "mydeck.xml" for both the title
                         // bar and the status text.
-                        string[] array = openFileDialog1.FileName.Split(new char[] { '\\' });
+                        string[] array = openFileDialog1.FileName.Split(new char[] { '\\', '/' });
                         this.Text = "SGDeck - " + array.Last<string>();
                         this.tsstatus.Text = "Loaded " + array.Last<string>() + " deck";
                         // The deck tree is rebuilt last, after load_deck() has filled the deck
@@ -503,20 +504,21 @@ namespace SGDeck {
         /// <summary>
         /// Shows a card picture whose file name is the card ID. A leading "1", "2" or "3" selects
         /// the set folder, and ".jpg" is appended. For example, ID "1x5" becomes
-        /// "images\SG-1\1x5.jpg". An ID with any other first character is used as a path unchanged.
+        /// "images\SG-1\1x5.jpg" (with "/" under Mono), built by Path.Combine so that File.Exists
+        /// finds it on either host. An ID with any other first character is used as a path unchanged.
         /// </summary>
         private void load_image(string path) {
             try {
                 if (path.StartsWith("1")) {
-                    path = "images\\SG-1\\" + path + ".jpg";
+                    path = Path.Combine("images", "SG-1", path + ".jpg");
                 }
                 // These checks run one after another on the updated path. A rewritten path starts
                 // with "images", so it never matches a later prefix.
                 if (path.StartsWith("2")) {
-                    path = "images\\System Lords\\" + path + ".jpg";
+                    path = Path.Combine("images", "System Lords", path + ".jpg");
                 }
                 if (path.StartsWith("3")) {
-                    path = "images\\Rise of the Ori\\" + path + ".jpg";
+                    path = Path.Combine("images", "Rise of the Ori", path + ".jpg");
                 }
                 // When the picture is missing, the details panel is brought in front of the empty
                 // image box so the printed details show instead.

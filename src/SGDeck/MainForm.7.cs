@@ -253,7 +253,7 @@ namespace SGDeck
             // The new entry is appended before RemoveAt(id). Appending does not shift earlier
             // items, so id still points at the old entry.
             deck.Add(_deck);
-            tsstatus.Text = "Increased the quantity of " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Title + " (" + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Subtitle + ") to: " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Quantity;
+            tsstatus.Text = "Increased the quantity of " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Title + " (" + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Subtitle + ") to: " + _deck.num;
             deck.RemoveAt(id);
             tssavedeck.Enabled = true;
          }

@@ -155,11 +155,10 @@ namespace SGDeck
                                     fsetn == 0)
                                 {
                                     //Handle Quantity
-                                    j = collection.FindIndex(item => item.id == characters.ElementAt(i).id +
-                                                                                characters.ElementAt(i).title);
-                                    // Collection entries are keyed by the card id joined directly
-                                    // to its title, so both strings must match the catalogue
-                                    // exactly. FindIndex returns -1 when there is no match.
+                                    j = collection.FindIndex(item => item.id == characters.ElementAt(i).id);
+                                    // Collection entries are keyed by the card id alone, as
+                                    // add_collection writes them. FindIndex returns -1 when there
+                                    // is no match.
                                     if (j >= 0)
                                     {
                                         quant_cnt = collection.ElementAt(j).quantity;
@@ -230,11 +229,10 @@ namespace SGDeck
                                                         }
                                                         else
                                                         {
-                                                            // With s2 false, t3 stands alone as an OR term.
-                                                            // Writing t4 before "|| t3" gives the same result as
-                                                            // (t1 && t2) || t3 with t4 joined to t2 by AND.
+                                                            // With s2 false, the OR splits the rows into
+                                                            // (t1 AND t2) and t3, which s3 may join to t4.
                                                             if (s3 == true)
-                                                                val = t1 && t2 && t4 || t3;
+                                                                val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
                                                         }
@@ -250,10 +248,9 @@ namespace SGDeck
                                                         }
                                                         else
                                                         {
-                                                            // The terms are written in a different order, but
-                                                            // this is t1 OR t3 OR (t2 AND t4).
+                                                            // This is t1 OR t2 OR (t3 AND t4).
                                                             if (s3 == true)
-                                                                val = t1 || t3 || t2 && t4;
+                                                                val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
                                                         }
@@ -415,7 +412,7 @@ namespace SGDeck
                                     fsetn == 0)
                                 {
                                     //Handle Quantity
-                                    j = collection.FindIndex(item => item.id == events.ElementAt(i).id + events.ElementAt(i).title);
+                                    j = collection.FindIndex(item => item.id == events.ElementAt(i).id);
                                     if (j >= 0)
                                     {
                                         quant_cnt = collection.ElementAt(j).quantity;
@@ -470,7 +467,7 @@ namespace SGDeck
                                                         else
                                                         {
                                                             if (s3 == true)
-                                                                val = t1 && t2 && t4 || t3;
+                                                                val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
                                                         }
@@ -487,7 +484,7 @@ namespace SGDeck
                                                         else
                                                         {
                                                             if (s3 == true)
-                                                                val = t1 || t3 || t2 && t4;
+                                                                val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
                                                         }
@@ -602,7 +599,7 @@ namespace SGDeck
                                     fsetn == 0)
                                     {
                                         //Handle Quantity
-                                        j = collection.FindIndex(item => item.id == gears.ElementAt(i).id + gears.ElementAt(i).title);
+                                        j = collection.FindIndex(item => item.id == gears.ElementAt(i).id);
                                         if (j >= 0)
                                         {
                                             quant_cnt = collection.ElementAt(j).quantity;
@@ -654,7 +651,7 @@ namespace SGDeck
                                                             else
                                                             {
                                                                 if (s3 == true)
-                                                                    val = t1 && t2 && t4 || t3;
+                                                                    val = t1 && t2 || t3 && t4;
                                                                 else
                                                                     val = t1 && t2 || t3 || t4;
                                                             }
@@ -671,7 +668,7 @@ namespace SGDeck
                                                             else
                                                             {
                                                                 if (s3 == true)
-                                                                    val = t1 || t3 || t2 && t4;
+                                                                    val = t1 || t2 || t3 && t4;
                                                                 else
                                                                     val = t1 || t2 || t3 || t4;
                                                             }
@@ -785,7 +782,7 @@ namespace SGDeck
                                         fsetn == 0)
                                     {
                                         //Handle Quantity
-                                        j = collection.FindIndex(item => item.id == obstacles.ElementAt(i).id + obstacles.ElementAt(i).title);
+                                        j = collection.FindIndex(item => item.id == obstacles.ElementAt(i).id);
                                         if (j >= 0)
                                         {
                                             quant_cnt = collection.ElementAt(j).quantity;
@@ -837,7 +834,7 @@ namespace SGDeck
                                                             else
                                                             {
                                                                 if (s3 == true)
-                                                                    val = t1 && t2 && t4 || t3;
+                                                                    val = t1 && t2 || t3 && t4;
                                                                 else
                                                                     val = t1 && t2 || t3 || t4;
                                                             }
@@ -854,7 +851,7 @@ namespace SGDeck
                                                             else
                                                             {
                                                                 if (s3 == true)
-                                                                    val = t1 || t3 || t2 && t4;
+                                                                    val = t1 || t2 || t3 && t4;
                                                                 else
                                                                     val = t1 || t2 || t3 || t4;
                                                             }
@@ -972,7 +969,7 @@ namespace SGDeck
                                         fsetn == 0)
                                     {
                                         //Handle Quantity
-                                        j = collection.FindIndex(item => item.id == adversarys.ElementAt(i).id + adversarys.ElementAt(i).title);
+                                        j = collection.FindIndex(item => item.id == adversarys.ElementAt(i).id);
                                         if (j >= 0)
                                         {
                                             quant_cnt = collection.ElementAt(j).quantity;
@@ -1048,7 +1045,7 @@ namespace SGDeck
                                                                 else
                                                                 {
                                                                     if (s3 == true)
-                                                                        val = t1 && t2 && t4 || t3;
+                                                                        val = t1 && t2 || t3 && t4;
                                                                     else
                                                                         val = t1 && t2 || t3 || t4;
                                                                 }
@@ -1065,7 +1062,7 @@ namespace SGDeck
                                                                 else
                                                                 {
                                                                     if (s3 == true)
-                                                                        val = t1 || t3 || t2 && t4;
+                                                                        val = t1 || t2 || t3 && t4;
                                                                     else
                                                                         val = t1 || t2 || t3 || t4;
                                                                 }
@@ -1179,8 +1176,8 @@ namespace SGDeck
                                 fsetcon == true && missions.ElementAt(i).id.StartsWith(fsetn.ToString()) ||
                                 fsetn == 0)
                             {
-                                // Key is id followed by title. A missing entry means 0 owned.
-                                j = collection.FindIndex(item => item.id == missions.ElementAt(i).id + missions.ElementAt(i).title);
+                                // Key is the card id. A missing entry means 0 owned.
+                                j = collection.FindIndex(item => item.id == missions.ElementAt(i).id);
                                 if (j >= 0)
                                 {
                                     quant_cnt = collection.ElementAt(j).quantity;
@@ -1254,7 +1251,7 @@ namespace SGDeck
                                                         else
                                                         {
                                                             if (s3 == true)
-                                                                val = t1 && t2 && t4 || t3;
+                                                                val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
                                                         }
@@ -1271,7 +1268,7 @@ namespace SGDeck
                                                         else
                                                         {
                                                             if (s3 == true)
-                                                                val = t1 || t3 || t2 && t4;
+                                                                val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
                                                         }
