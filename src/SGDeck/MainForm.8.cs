@@ -409,6 +409,7 @@ namespace SGDeck {
 				tsstatus.Text = "Changed the quantity of " + ((decktree.SelectedNode.Tag) as Node).Title + " to " + ((decktree.SelectedNode.Tag) as Node).Quantity;
 				deck.RemoveAt(index);
 				tssavedeck.Enabled = true;
+				tsdeckcount.Text = "Cards In Deck: " + deck_count();
 				// The statistics window is refreshed only when ustats is set.
 				if (ustats) {
 					statsform.UpdateStats(ref characters, ref events, ref gears, ref obstacles, ref adversarys, ref missions, ref deck);
@@ -489,11 +490,13 @@ namespace SGDeck {
 		private void openCollectionToolStripMenuItem_Click(object sender, EventArgs e) {
 			if (open_collection()) {
 				load_collection();
+				load_card_tree();
 			}
 		}
 
 		private void newCollectionToolStripMenuItem_Click(object sender, EventArgs e) {
 			new_collection();
+			load_card_tree();
 		}
 
 		private void tsremove_Click(object sender, EventArgs e) {

@@ -436,28 +436,32 @@ namespace SGDeck
             // 
             this.tsadddeck.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsadddeck.Name = "tsadddeck";
-            this.tsadddeck.Text = "Add to Deck";
+            this.tsadddeck.Text = "+ Deck";
+            this.tsadddeck.ToolTipText = "Add to Deck";
             this.tsadddeck.Click += new System.EventHandler(this.tsadddeck_Click);
             // 
             // tsremovedeck
             // 
             this.tsremovedeck.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsremovedeck.Name = "tsremovedeck";
-            this.tsremovedeck.Text = "Remove from Deck";
+            this.tsremovedeck.Text = "- Deck";
+            this.tsremovedeck.ToolTipText = "Remove from Deck";
             this.tsremovedeck.Click += new System.EventHandler(this.tsremovedeck_Click);
             // 
             // tsaddcollection
             // 
             this.tsaddcollection.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsaddcollection.Name = "tsaddcollection";
-            this.tsaddcollection.Text = "Add to Collection";
+            this.tsaddcollection.Text = "+ Collection";
+            this.tsaddcollection.ToolTipText = "Add to Collection";
             this.tsaddcollection.Click += new System.EventHandler(this.tsaddcollection_Click);
             // 
             // tsremove
             // 
             this.tsremove.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsremove.Name = "tsremove";
-            this.tsremove.Text = "Remove from Collection";
+            this.tsremove.Text = "- Collection";
+            this.tsremove.ToolTipText = "Remove from Collection";
             this.tsremove.Click += new System.EventHandler(this.tsremove_Click);
             // 
             // toolStripSeparator2
@@ -483,6 +487,7 @@ namespace SGDeck
             // 
             this.findc.Name = "findc";
             this.findc.Size = new System.Drawing.Size(110, 25);
+            this.findc.TextBox.MinimumSize = new System.Drawing.Size(110, 0);
             this.findc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.findc_KeyDown);
             this.findc.TextChanged += new System.EventHandler(this.findc_TextChanged);
             // 
