@@ -73,12 +73,18 @@ namespace SGDeck.Tests
         /// Science &gt;= 2 (Ellis, Aldren), Ingenuity = 1 (Dana).
         /// </summary>
         [Theory]
+        [InlineData("&", "&", "None", "")]
+        [InlineData("|", "|", "None", "Colonel Marla Vance, Dr. Ellis Rowe, Teral, Aldren, Mira Castell, Sergeant Dana Pike")]
         [InlineData("&", "|", "None", "Colonel Marla Vance, Dr. Ellis Rowe, Aldren")]
         [InlineData("|", "&", "None", "Colonel Marla Vance, Dr. Ellis Rowe, Aldren, Mira Castell")]
         [InlineData("&", "&", "&", "")]
         [InlineData("&", "|", "&", "Colonel Marla Vance")]
         [InlineData("|", "|", "&", "Colonel Marla Vance, Dr. Ellis Rowe, Teral, Aldren, Mira Castell, Sergeant Dana Pike")]
         [InlineData("|", "&", "|", "Colonel Marla Vance, Dr. Ellis Rowe, Aldren, Mira Castell, Sergeant Dana Pike")]
+        [InlineData("|", "&", "&", "Colonel Marla Vance, Dr. Ellis Rowe, Aldren, Mira Castell")]
+        [InlineData("&", "&", "|", "Sergeant Dana Pike")]
+        [InlineData("&", "|", "|", "Colonel Marla Vance, Dr. Ellis Rowe, Aldren, Sergeant Dana Pike")]
+        [InlineData("|", "|", "|", "Colonel Marla Vance, Dr. Ellis Rowe, Teral, Aldren, Mira Castell, Sergeant Dana Pike")]
         public void AdvancedRowsJoin(string link1, string link2, string link3, string expected)
         {
             string[][] rows = { new[] { "Culture", ">=", "2" }, new[] { "Combat", ">=", "3" }, new[] { "Science", ">=", "2" }, new[] { "Ingenuity", "=", "1" } };
@@ -115,8 +121,8 @@ namespace SGDeck.Tests
                 Set("advcond1", "!contain");
                 Click("advfb");
             });
-            Assert.Equal(8, Do(() => Cards("cardtree")).Length);
-            Assert.DoesNotContain("Staff Rifle", Do(() => Cards("cardtree")));
+            Assert.Equal(new[] { "Colonel Marla Vance", "Dr. Ellis Rowe", "Teral", "Aldren", "Mira Castell", "Sergeant Dana Pike", "Unexpected Ally", "Field Scanner" },
+                         Do(() => Cards("cardtree")));
         }
 
         static Character Support(string id, string cost)
@@ -150,12 +156,12 @@ namespace SGDeck.Tests
         [Fact]
         public void AverageCostsAreTimesTenAndTruncated()
         {
-            // Support: (4 + 1 + 2) / 3 = 2.33 shows 2.3; gear: (1 + 0 + 0) / 3 = 0.33 shows 0.3.
-            List<Character> characters = new List<Character> { Support("A", "4"), Support("B", "1"), Support("C", "2") };
+            // Support: (4 + 2 + 2) / 3 = 2.67 shows 2.6; gear: (1 + 1 + 0) / 3 = 0.67 shows 0.6.
+            List<Character> characters = new List<Character> { Support("A", "4"), Support("B", "2"), Support("C", "2") };
             List<Gear> gears = new List<Gear> { new Gear { id = "G", cost = "1" }, new Gear { id = "H", cost = "0" } };
-            List<Deck> deck = new[] { "A", "B", "C", "G" }.Select(i => new Deck { id = i, num = 1 }).ToList();
-            deck.Add(new Deck { id = "H", num = 2 });
-            Assert.Equal(new[] { "Average Cost: 2.3", "Average Cost: 0.3" },
+            List<Deck> deck = new[] { "A", "B", "C", "H" }.Select(i => new Deck { id = i, num = 1 }).ToList();
+            deck.Add(new Deck { id = "G", num = 2 });
+            Assert.Equal(new[] { "Average Cost: 2.6", "Average Cost: 0.6" },
                          Do(() => Stats(characters, gears, new List<Obstacle>(), deck, "scost", "gcost")));
         }
 

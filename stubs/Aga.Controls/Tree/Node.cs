@@ -1,5 +1,6 @@
 // Stand-in for the Aga.Controls tree control, which no package registry serves. Written from
 // SGDeck's own calls: a card row with the text fields that the card and deck lists show.
+using System;
 using System.Collections.ObjectModel;
 
 namespace Aga.Controls.Tree
@@ -9,7 +10,7 @@ namespace Aga.Controls.Tree
         public Node(string text)
         {
             Title = text;
-            Nodes = new NodeCollection(this);
+            Nodes = new InsertCollection<Node>(child => child.Parent = this);
         }
 
         public string Title { get; set; }
@@ -33,21 +34,24 @@ namespace Aga.Controls.Tree
         /// </summary>
         public Collection<Node> Nodes { get; private set; }
         public Node Parent { get; private set; }
+    }
 
-        class NodeCollection : Collection<Node>
+    /// <summary>
+    /// A list that tells its owner of each item added to it.
+    /// </summary>
+    class InsertCollection<T> : Collection<T>
+    {
+        readonly Action<T> inserted;
+
+        public InsertCollection(Action<T> inserted)
         {
-            readonly Node owner;
+            this.inserted = inserted;
+        }
 
-            public NodeCollection(Node owner)
-            {
-                this.owner = owner;
-            }
-
-            protected override void InsertItem(int index, Node item)
-            {
-                item.Parent = owner;
-                base.InsertItem(index, item);
-            }
+        protected override void InsertItem(int index, T item)
+        {
+            inserted(item);
+            base.InsertItem(index, item);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Aga.Controls.Tree
                      ControlStyles.Selectable, true);
             BackColor = SystemColors.Window;
             TabStop = true;
-            Columns = new ColumnCollection(this);
+            Columns = new InsertCollection<TreeColumn>(column => column.Owner = this);
             NodeControls = new Collection<NodeTextBox>();
             scrollBar.Dock = DockStyle.Right;
             scrollBar.Visible = false;
@@ -554,22 +554,6 @@ namespace Aga.Controls.Tree
             {
                 Keys key = keyData & Keys.KeyCode;
                 return key == Keys.Enter || key == Keys.Escape || base.IsInputKey(keyData);
-            }
-        }
-
-        class ColumnCollection : Collection<TreeColumn>
-        {
-            readonly Control owner;
-
-            public ColumnCollection(Control owner)
-            {
-                this.owner = owner;
-            }
-
-            protected override void InsertItem(int index, TreeColumn item)
-            {
-                item.Owner = owner;
-                base.InsertItem(index, item);
             }
         }
     }
