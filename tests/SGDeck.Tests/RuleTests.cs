@@ -125,6 +125,46 @@ namespace SGDeck.Tests
                          Do(() => Cards("cardtree")));
         }
 
+        [Fact]
+        public void AMissionInTheDeckShowsItsGameText()
+        {
+            Do(() =>
+            {
+                Set("ftype", "Mission");
+                Select("cardtree", "Reactor Breach");
+                Click("tsadddeck");
+                Set("fdtype", "Mission");
+                Select("decktree", "Reactor Breach");
+            });
+            Assert.Equal("Science 8 to succeed. Failure: discard a Gear card.", Do(() => Text("dgt")));
+            Do(() =>
+            {
+                Click("tsremovedeck");
+                Set("fdtype", "Hero");
+            });
+        }
+
+        [Fact]
+        public void CardImagesAreFoundByTheSetOfTheirId()
+        {
+            string folder = Path.Combine(App.Dir, "images", "SG-1");
+            Directory.CreateDirectory(folder);
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(4, 4))
+            {
+                picture.Save(Path.Combine(folder, "1C40.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            Do(() =>
+            {
+                Select("cardtree", "Field Scanner");
+                Click("viewCardImageToolStripMenuItem");
+            });
+            Assert.NotNull(Do(() => Find<PictureBox>("cardimage").Image));
+            Do(() => Select("cardtree", "Staff Rifle"));
+            Assert.Equal("error loading card:" + Path.Combine("images", "Rise of the Ori", "3R41.jpg") + ". The card image does not exist",
+                         Do(() => Item("tsstatus").Text));
+            Do(() => Click("viewCardImageToolStripMenuItem"));
+        }
+
         static Character Support(string id, string cost)
         {
             return new Character { id = id, title = id, trait = "Support", cost = cost };
