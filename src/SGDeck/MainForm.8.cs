@@ -495,8 +495,9 @@ namespace SGDeck {
 		}
 
 		private void newCollectionToolStripMenuItem_Click(object sender, EventArgs e) {
-			new_collection();
-			load_card_tree();
+			if (new_collection()) {
+				load_card_tree();
+			}
 		}
 
 		private void tsremove_Click(object sender, EventArgs e) {
