@@ -36,6 +36,7 @@ namespace SGDeck
     public MainForm()
     {
       InitializeComponent();
+      headerfont = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
       // Reuses the executable's own icon for the window.
       Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
     }

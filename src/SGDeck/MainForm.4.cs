@@ -13,10 +13,11 @@ namespace SGDeck{
           * Load cards
           */
         private void load_cards(){
+            XmlTextReader xmlReader = null;
             // Any read or parse error stops loading at that point, and the cards already added
             // stay in the lists; the only sign of it is the status text.
             try{
-                XmlTextReader xmlReader = new XmlTextReader("carddb.xml");
+                xmlReader = new XmlTextReader("carddb.xml");
                 // With no resolver, external DTDs and entities named in the file are not fetched.
                 xmlReader.XmlResolver = null;
                 string element = "";
@@ -220,14 +221,16 @@ namespace SGDeck{
                 //close xml
                 xmlReader.Close();
             } catch {tsstatus.Text = "A problem occured when loading the database"; }
+            finally { if(xmlReader != null){ xmlReader.Close(); } }
         }
 
         /**
           * Load deck
           */
         private void load_deck(){
+            XmlTextReader xmlReader = null;
             try{
-                XmlTextReader xmlReader = new XmlTextReader(deck_path);
+                xmlReader = new XmlTextReader(deck_path);
                 xmlReader.XmlResolver = null;
                 string element = "";
 
@@ -264,6 +267,7 @@ namespace SGDeck{
                 //close xml
                 xmlReader.Close();
             } catch {tsstatus.Text = "A problem occured when loading the deck"; }
+            finally { if(xmlReader != null){ xmlReader.Close(); } }
         }
 
         // creates a new collection file
@@ -312,6 +316,7 @@ namespace SGDeck{
         // loads the collection xml file
         private void load_collection()
         {
+            XmlTextReader xmlReader = null;
             try
             {
                 // load registry key
@@ -354,7 +359,7 @@ namespace SGDeck{
 
                 // kk .. if we get here we have the registry key & file with the collection data
                 // load the info into the list
-                XmlTextReader xmlReader = new XmlTextReader(collection_path);
+                xmlReader = new XmlTextReader(collection_path);
                 xmlReader.XmlResolver = null;
                 string element = "";
                 Collection temp = new Collection();
@@ -401,6 +406,10 @@ namespace SGDeck{
             {
                 tsstatus.Text = "A problem occured when loading collection info";
             }
+            finally
+            {
+                if(xmlReader != null){ xmlReader.Close(); }
+            }
         }
 
         private bool open_collection()
@@ -443,6 +452,7 @@ namespace SGDeck{
           * Write DB
           */
         private void write_carddb() {
+            XmlTextWriter xmlWriter = null;
             try {
                 //create backup
                 DateTime dt = System.DateTime.Now;
@@ -452,7 +462,7 @@ namespace SGDeck{
                 System.IO.File.Move("carddb.xml", "carddb.bak");
 
                 //create xml
-                XmlTextWriter xmlWriter = new XmlTextWriter("carddb.xml", null);
+                xmlWriter = new XmlTextWriter("carddb.xml", null);
                 xmlWriter.WriteStartElement("db");
 
                 //write info
@@ -589,12 +599,13 @@ namespace SGDeck{
                 xmlWriter.WriteEndElement();
                 xmlWriter.Close();
             } catch(Exception e) { throw new System.ApplicationException("A problem occured when writing to the xml file:\n" + e); }
+            finally { if(xmlWriter != null){ xmlWriter.Close(); } }
         }
 
         /**
           * Write deck
           */
-        private void write_deck(){
+        private bool write_deck(){
             try{
                 //create backup
                 if(System.IO.File.Exists(deck_path + ".bak")){ System.IO.File.Delete(deck_path + ".bak"); }
@@ -618,7 +629,8 @@ namespace SGDeck{
                 }
                 xmlWriter.WriteEndElement();
                 xmlWriter.Close();
-            } catch { tsstatus.Text = "A problem occured when writing to the xml file"; }
+                return true;
+            } catch { tsstatus.Text = "A problem occured when writing to the xml file"; return false; }
         }
 
         /**
@@ -685,9 +697,12 @@ namespace SGDeck{
 
                 //save deck
                 tssavedeck.Enabled = false;
-                // write_deck reports its own failures in the status bar, but the title and status
-                // lines below still overwrite that message.
-                write_deck();
+                // write_deck reports its own failures in the status bar. The save button then comes
+                // back on, and the title and status lines below are left as they were.
+                if(!write_deck()){
+                    tssavedeck.Enabled = true;
+                    return;
+                }
 
                 //update ui
                 string[] sp = saveFileDialog.FileName.Split('\\', '/');

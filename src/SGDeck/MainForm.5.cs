@@ -90,10 +90,10 @@ namespace SGDeck {
         /// <summary>
         /// Deletes the focused card tree's selected card from the database after a Yes/No prompt
         /// that defaults to No. The card type comes from the parent node's title, and the card is
-        /// matched by ID.
+        /// matched by ID. With no card selected nothing is deleted.
         /// </summary>
         private void removecard() {
-            if (this.cardtree.Focused) {
+            if (this.cardtree.Focused && this.cardtree.SelectedNode != null) {
                 int i;
                 string text = (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
                 // Contains() is used rather than equality, so both "Team" and "Character - Team"
@@ -509,6 +509,8 @@ namespace SGDeck {
         /// </summary>
         private void load_image(string path) {
             try {
+                // The picture shown before is released once the new one, or none, replaces it.
+                Image shown = this.cardimage.Image;
                 if (path.StartsWith("1")) {
                     path = Path.Combine("images", "SG-1", path + ".jpg");
                 }
@@ -531,11 +533,18 @@ namespace SGDeck {
                     // picture is what the user sees.
                     this.dpanel.SendToBack();
                     using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read)) {
-                        this.cardimage.Image = new Bitmap(fileStream);
+                        // The picture is copied, as a Bitmap needs its stream open while it is
+                        // drawn and this one is closed below.
+                        using (Bitmap picture = new Bitmap(fileStream)) {
+                            this.cardimage.Image = new Bitmap(picture);
+                        }
                         fileStream.Close();
                         fileStream.Dispose();
                         GC.Collect(3);
                     }
+                }
+                if (shown != null) {
+                    shown.Dispose();
                 }
             } catch {
                 this.tsstatus.Text = "Fatal error occured when loading the image";

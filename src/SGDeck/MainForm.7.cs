@@ -288,7 +288,7 @@ namespace SGDeck
       }
       /// <summary>
       /// A deck that has never been saved has an empty deck_path, so saving goes through save-as
-      /// instead. The save button is disabled only after a direct write.
+      /// instead. The save button is disabled only after a direct write that succeeds.
       /// </summary>
       private void save_deck ()
       {
@@ -297,8 +297,10 @@ namespace SGDeck
             save_deck_as();
             return;
          }
-         write_deck();
-         tssavedeck.Enabled = false;
+         if (write_deck())
+         {
+            tssavedeck.Enabled = false;
+         }
       }
       private void tssavedeck_Click(object sender, EventArgs e)
       {
@@ -385,6 +387,10 @@ namespace SGDeck
          remove_card_from_deck();
       }
       /// <summary>
+      /// The bold font of the header rows in both trees, made once with the window.
+      /// </summary>
+      private readonly System.Drawing.Font headerfont;
+      /// <summary>
       /// Greys out cards the user does not own. When the collection is empty, nothing is greyed.
       /// Otherwise a card missing from the collection, or with quantity below 1, is drawn grey.
       /// </summary>
@@ -409,43 +415,42 @@ namespace SGDeck
             }
          }
          // Header titles get fixed colours. Each later check assigns the brush, colour and font
-         // again, so the last matching check wins.
+         // again, so the last matching check wins. Every header shares the one headerfont.
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Character - Team") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Team") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Character - Support") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Support") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Event") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Gear"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.DarkBlue;
             e.TextColor = System.Drawing.Color.White;
-            // A new Font is created on every draw call for each header node.
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Culture"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Goldenrod;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Science"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Turquoise;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Combat"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Firebrick;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Ingenuity"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.SkyBlue;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Obstacle") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Adversary"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.DarkRed;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
       }
       /// <summary>
@@ -475,37 +480,37 @@ namespace SGDeck
          {
             e.BackgroundBrush = System.Drawing.Brushes.Green;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Culture"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Goldenrod;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Science"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Turquoise;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Combat"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.Firebrick;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Ingenuity"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.SkyBlue;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
          if ((e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Obstacle") || (e.Node.Tag as Aga.Controls.Tree.Node).Title.Equals("Adversary"))
          {
             e.BackgroundBrush = System.Drawing.Brushes.DarkGoldenrod;
             e.TextColor = System.Drawing.Color.White;
-            e.Font = new System.Drawing.Font(cardtree.Font.FontFamily, 8, System.Drawing.FontStyle.Bold);
+            e.Font = headerfont;
          }
       }
       /// <summary>
@@ -553,7 +558,7 @@ namespace SGDeck
             Experiencets.Visible = false;
             glyphcolumn1.IsVisible = false;
             glyphts.Visible = false;
-            costcolumn1.IsVisible = true;
+            costcolumn1.IsVisible = costts.Checked;
             costts.Visible = true;
             // Experience filters are off for every non-mission type except Adversary, which turns
             // them back on below for revive cost.

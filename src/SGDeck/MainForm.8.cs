@@ -321,7 +321,7 @@ namespace SGDeck {
 				dexperiencets.Visible = false;
 				glyphcolumn.IsVisible = false;
 				dglyphts.Visible = false;
-				costcolumn.IsVisible = true;
+				costcolumn.IsVisible = dcostts.Checked;
 				dcostts.Visible = true;				
 				label4.Text = "Trait:";				
 				if (fdtype.Text == "Hero" || fdtype.Text == "Character" || fdtype.Text == "Team" || fdtype.Text == "Support") {

@@ -193,23 +193,23 @@ namespace SGDeck
             scom.Text = "Combat: " + stats.support.combat.ToString();
             sing.Text = "Ingenuity: " + stats.support.ingenuity.ToString();
             // Average costs are stored times ten as integers, so the digits are split into whole
-            // and tenth. 37 shows "3.7" and 7 shows "0.7". A value of 100 or more shows only its
-            // first two digits, so 123 shows "1.2".
+            // and tenth: the last digit is the tenth. 37 shows "3.7", 7 shows "0.7" and 123 shows
+            // "12.3".
             char[] cost = stats.support.av_cost.ToString().ToCharArray();
             if (stats.support.av_cost < 10)
                 scost.Text = "Average Cost: 0." + cost[0];
             else
-                scost.Text = "Average Cost: " + cost[0] + "." + cost[1];
+                scost.Text = "Average Cost: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             cost = stats.gear.av_cost.ToString().ToCharArray();
             if (stats.gear.av_cost < 10)
                 gcost.Text = "Average Cost: 0." + cost[0];
             else
-                gcost.Text = "Average Cost: " + cost[0] + "." + cost[1];
+                gcost.Text = "Average Cost: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             cost = stats._event.av_cost.ToString().ToCharArray();
             if (stats._event.av_cost < 10)
                 ecost.Text = "Average Cost: 0." + cost[0];
             else
-                ecost.Text = "Average Cost: " + cost[0] + "." + cost[1];
+                ecost.Text = "Average Cost: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             ocult.Text = "Culture: " + stats.obstacle.culture.ToString();
             osci.Text = "Science: " + stats.obstacle.science.ToString();
             ocom.Text = "Combat: " + stats.obstacle.combat.ToString();
@@ -218,7 +218,7 @@ namespace SGDeck
             if (stats.obstacle.av_cost < 10)
                 oav.Text = "Average Cost: 0." + cost[0];
             else
-                oav.Text = "Average Cost: " + cost[0] + "." + cost[1];
+                oav.Text = "Average Cost: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             acult.Text = "Culture: " + stats.adversary.culture.ToString();
             asci.Text = "Science: " + stats.adversary.science.ToString();
             acom.Text = "Combat: " + stats.adversary.combat.ToString();
@@ -227,17 +227,17 @@ namespace SGDeck
             if (stats.adversary.av_cost < 10)
                 aav.Text = "Average Cost: 0." + cost[0];
             else
-                aav.Text = "Average Cost: " + cost[0] + "." + cost[1];
+                aav.Text = "Average Cost: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             cost = stats.mission.av_diff.ToString().ToCharArray();
             if (stats.mission.av_diff < 10)
                 mavd.Text = "Average Difficulty: 0." + cost[0];
             else
-                mavd.Text = "Average Difficulty: " + cost[0] + "." + cost[1];
+                mavd.Text = "Average Difficulty: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
             cost = stats.mission.av_exp.ToString().ToCharArray();
             if (stats.mission.av_exp < 10)
                 mave.Text = "Average Experience: 0." + cost[0];
             else
-                mave.Text = "Average Experience: " + cost[0] + "." + cost[1];
+                mave.Text = "Average Experience: " + new string(cost, 0, cost.Length - 1) + "." + cost[cost.Length - 1];
 
         }
 
@@ -418,11 +418,12 @@ namespace SGDeck
                 j = missions.FindIndex(mi => mi.id == deck.ElementAt(i).id);
                 if (j > -1)
                 {
-                    // Difficulty and experience are summed once per entry, but they are divided by
-                    // the total copy count. Averages can therefore drop when a mission has several
-                    // copies.
-                    diff += Convert.ToInt32(missions.ElementAt(j).difficulty);
-                    exp += Convert.ToInt32(missions.ElementAt(j).experience);
+                    // Difficulty and experience count every copy, as the total they are divided by
+                    // does.
+                    diff += Convert.ToInt32(missions.ElementAt(j).difficulty)
+                        * Convert.ToInt32(deck.ElementAt(i).num);
+                    exp += Convert.ToInt32(missions.ElementAt(j).experience)
+                        * Convert.ToInt32(deck.ElementAt(i).num);
                     stats.mission.total += Convert.ToInt32(deck.ElementAt(i).num);
                 }
             }

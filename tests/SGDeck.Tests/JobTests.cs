@@ -135,8 +135,13 @@ namespace SGDeck.Tests
                 Click("tsadddeck");
                 Select("cardtree", "Mira Castell");
                 Click("tsadddeck");
-                SaveAndCloseDeck("j8.xml");
+                // A write that fails leaves the deck unsaved.
+                SetField("deck_path", Path.Combine(App.Dir, "missing", "j8.xml"));
+                Click("tssavedeck");
             });
+            Assert.Equal("A problem occured when writing to the xml file", Do(() => Item("tsstatus").Text));
+            Assert.True(Do(() => Item("tssavedeck").Enabled));
+            Do(() => SaveAndCloseDeck("j8.xml"));
             Assert.Empty(Do(() => Cards("decktree")));
             // What open_deck does once its dialog has given the path.
             Do(() =>
@@ -187,6 +192,15 @@ namespace SGDeck.Tests
             Assert.Contains("<obst><title>Falling Rocks</title><cost>5</cost><cult /><sci /><comb>2</comb><ing /><id>3C90</id><gt>combat - 1.</gt></obst>",
                             File.ReadAllText(Path.Combine(App.Dir, "carddb.xml")));
             Assert.True(File.Exists(Path.Combine(App.Dir, "carddb.bak")));
+            // Remove Card with the card list focused and no card selected deletes nothing.
+            string db = File.ReadAllText(Path.Combine(App.Dir, "carddb.xml"));
+            Do(() =>
+            {
+                Tree("cardtree").Focus();
+                Tree("cardtree").SelectedNode = null;
+                Click("removeToolStripMenuItem");
+            });
+            Assert.Equal(db, File.ReadAllText(Path.Combine(App.Dir, "carddb.xml")));
         }
 
         [Fact]

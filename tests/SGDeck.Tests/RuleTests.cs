@@ -88,22 +88,52 @@ namespace SGDeck.Tests
         public void AdvancedRowsJoin(string link1, string link2, string link3, string expected)
         {
             string[][] rows = { new[] { "Culture", ">=", "2" }, new[] { "Combat", ">=", "3" }, new[] { "Science", ">=", "2" }, new[] { "Ingenuity", "=", "1" } };
-            string[] links = { link1, link2, link3 };
-            Do(() =>
-            {
-                for (int r = 1; r <= 4; r++)
-                {
-                    Set("advsel" + r, rows[r - 1][0]);
-                    Set("advcond" + r, rows[r - 1][1]);
-                    Set("advcont" + r, rows[r - 1][2]);
-                    if (r < 4)
-                    {
-                        Set("advlink" + r, links[r - 1]);
-                    }
-                }
-                Click("advfb");
-            });
+            Do(() => ApplyRows(rows, link1, link2, link3));
             Assert.Equal(expected, string.Join(", ", Do(() => Cards("cardtree"))));
+        }
+
+        /// <summary>
+        /// Fills the four advanced rows (field, condition, value) and their links, then applies them.
+        /// </summary>
+        void ApplyRows(string[][] rows, params string[] links)
+        {
+            for (int r = 1; r <= 4; r++)
+            {
+                Set("advsel" + r, rows[r - 1][0]);
+                Set("advcond" + r, rows[r - 1][1]);
+                Set("advcont" + r, rows[r - 1][2]);
+                if (r < 4)
+                {
+                    Set("advlink" + r, links[r - 1]);
+                }
+            }
+            Click("advfb");
+        }
+
+        /// <summary>
+        /// The two joins of four rows that mix "&amp;" and "|" on every card type, each view
+        /// showing all its cards or none: rows of "All" are true, rows whose game text contains
+        /// "zzz" are false.
+        /// </summary>
+        [Theory]
+        [InlineData("Hero", "&", "|", "&")]
+        [InlineData("Hero", "|", "|", "&")]
+        [InlineData("Villain", "&", "|", "&")]
+        [InlineData("Villain", "|", "|", "&")]
+        [InlineData("Mission", "&", "|", "&")]
+        [InlineData("Mission", "|", "|", "&")]
+        public void AdvancedRowsJoinOnEveryCardType(string view, string link1, string link2, string link3)
+        {
+            // (All & zzz) | (All & zzz) is false; zzz | All | (zzz & zzz) is true.
+            bool[] all = link1 == "&" ? new[] { true, false, true, false } : new[] { false, true, false, false };
+            string[] every = Do(() =>
+            {
+                Set("ftype", view);
+                return Cards("cardtree");
+            });
+            Assert.NotEmpty(every);
+            Do(() => ApplyRows(all.Select(a => new[] { a ? "All" : "Game-Text", "contains", "zzz" }).ToArray(), link1, link2, link3));
+            Assert.Equal(link1 == "&" ? new string[0] : every, Do(() => Cards("cardtree")));
         }
 
         [Fact]
@@ -170,13 +200,12 @@ namespace SGDeck.Tests
             return new Character { id = id, title = id, trait = "Support", cost = cost };
         }
 
-        static string[] Stats(List<Character> characters, List<Gear> gears, List<Obstacle> obstacles, List<Deck> deck, params string[] labels)
+        static string[] Stats(List<Character> characters, List<Gear> gears, List<Obstacle> obstacles, List<Mission> missions, List<Deck> deck, params string[] labels)
         {
             using (StatsForm stats = new StatsForm { FormClose = delegate { } })
             {
                 List<Event> events = new List<Event>();
                 List<Adversary> adversarys = new List<Adversary>();
-                List<Mission> missions = new List<Mission>();
                 stats.UpdateStats(ref characters, ref events, ref gears, ref obstacles, ref adversarys, ref missions, ref deck);
                 return labels.Select(n => stats.Controls.Find(n, true).Single().Text).ToArray();
             }
@@ -190,19 +219,24 @@ namespace SGDeck.Tests
         {
             List<Deck> deck = new List<Deck> { new Deck { id = "S", num = heroes }, new Deck { id = "O", num = villains } };
             Assert.Equal(expected, Do(() => Stats(new List<Character> { Support("S", "1") }, new List<Gear>(),
-                                                   new List<Obstacle> { new Obstacle { id = "O", cost = "1" } }, deck, "lratio").Single()));
+                                                   new List<Obstacle> { new Obstacle { id = "O", cost = "1" } }, new List<Mission>(), deck, "lratio").Single()));
         }
 
         [Fact]
         public void AverageCostsAreTimesTenAndTruncated()
         {
-            // Support: (4 + 2 + 2) / 3 = 2.67 shows 2.6; gear: (1 + 1 + 0) / 3 = 0.67 shows 0.6.
+            // Support: (4 + 2 + 2) / 3 = 2.67 shows 2.6; gear: (1 + 1 + 0) / 3 = 0.67 shows 0.6;
+            // missions, each copy counted: difficulty (5 + 5 + 4) / 3 shows 4.6, experience
+            // (3 + 3 + 2) / 3 shows 2.6.
             List<Character> characters = new List<Character> { Support("A", "4"), Support("B", "2"), Support("C", "2") };
             List<Gear> gears = new List<Gear> { new Gear { id = "G", cost = "1" }, new Gear { id = "H", cost = "0" } };
-            List<Deck> deck = new[] { "A", "B", "C", "H" }.Select(i => new Deck { id = i, num = 1 }).ToList();
+            List<Mission> missions = new List<Mission> { new Mission { id = "M", difficulty = "5", experience = "3" },
+                                                         new Mission { id = "N", difficulty = "4", experience = "2" } };
+            List<Deck> deck = new[] { "A", "B", "C", "H", "N" }.Select(i => new Deck { id = i, num = 1 }).ToList();
             deck.Add(new Deck { id = "G", num = 2 });
-            Assert.Equal(new[] { "Average Cost: 2.6", "Average Cost: 0.6" },
-                         Do(() => Stats(characters, gears, new List<Obstacle>(), deck, "scost", "gcost")));
+            deck.Add(new Deck { id = "M", num = 2 });
+            Assert.Equal(new[] { "Average Cost: 2.6", "Average Cost: 0.6", "Average Difficulty: 4.6", "Average Experience: 2.6" },
+                         Do(() => Stats(characters, gears, new List<Obstacle>(), missions, deck, "scost", "gcost", "mavd", "mave")));
         }
 
         FormAddCard OpenAddForm()
