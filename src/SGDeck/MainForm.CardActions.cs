@@ -14,20 +14,20 @@ namespace SGDeck {
 
         /// <summary>
         /// Opens a deck file chosen by the user, loads it, then rebuilds the deck tree.
-        /// MainForm.deck_path is set before load_deck() runs, so load_deck can read the new path.
+        /// deck_path is set before load_deck() runs, so load_deck can read the new path.
         /// Any exception here, including one thrown inside load_deck or load_deck_tree, is rethrown
         /// as an ApplicationException whose message includes the original exception text.
         /// </summary>
         private void open_deck() {
             try {
-                OpenFileDialog openFileDialog1 = new OpenFileDialog();
-                openFileDialog1.InitialDirectory = "\\";
-                openFileDialog1.Filter = "xml files (*.xml)|*.xml";
-                openFileDialog1.FilterIndex = 1;
-                openFileDialog1.RestoreDirectory = true;
-                if (openFileDialog1.ShowDialog() == DialogResult.OK) {
-                    if (openFileDialog1.CheckFileExists) {
-                        MainForm.deck_path = openFileDialog1.FileName;
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.InitialDirectory = "\\";
+                openFileDialog.Filter = "xml files (*.xml)|*.xml";
+                openFileDialog.FilterIndex = 1;
+                openFileDialog.RestoreDirectory = true;
+                if (openFileDialog.ShowDialog() == DialogResult.OK) {
+                    if (openFileDialog.CheckFileExists) {
+                        deck_path = openFileDialog.FileName;
                         // Saving stays disabled right after a load, so the freshly opened file is
                         // not written back unchanged.
                         this.tssavedeck.Enabled = false;
@@ -38,9 +38,9 @@ namespace SGDeck {
                         // name as the last element.
                         // For example, "C:\decks\mydeck.xml" gives "mydeck.xml" for both the title
                         // bar and the status text.
-                        string[] array = openFileDialog1.FileName.Split(new char[] { '\\', '/' });
-                        this.Text = "SGDeck - " + array.Last<string>();
-                        this.tsstatus.Text = "Loaded " + array.Last<string>() + " deck";
+                        string[] parts = openFileDialog.FileName.Split('\\', '/');
+                        this.Text = "SGDeck - " + parts.Last();
+                        this.tsstatus.Text = "Loaded " + parts.Last() + " deck";
                         // The deck tree is rebuilt last, after load_deck() has filled the deck
                         // data it shows.
                         load_deck_tree();
@@ -59,8 +59,8 @@ namespace SGDeck {
         private int deck_count() {
             int i;
             int num = 0;
-            for (i = 0; i < MainForm.deck.Count<Cards.Deck>(); i = i + 1) {
-                num += Convert.ToInt32(MainForm.deck.ElementAt<Cards.Deck>(i).num);
+            for (i = 0; i < deck.Count; i++) {
+                num += Convert.ToInt32(deck.ElementAt(i).num);
             }
             return num;
         }
@@ -71,8 +71,8 @@ namespace SGDeck {
         /// acard and never clears it.
         /// </summary>
         private void addcard() {
-            if (!MainForm.acard && !MainForm.ecard) {
-                MainForm.acard = true;
+            if (!acard && !ecard) {
+                acard = true;
                 // The form calls back through these delegates, one per card type, and reports its
                 // own closing through FormClose.
                 new FormAddCard {
@@ -95,17 +95,17 @@ namespace SGDeck {
         private void removecard() {
             if (this.cardtree.Focused && this.cardtree.SelectedNode != null) {
                 int i;
-                string text = (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
+                string id = (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
                 // Contains() is used rather than equality, so both "Team" and "Character - Team"
                 // style parent titles select the characters list. Branch order matters: a title
                 // containing several of these words takes the first match.
                 if ((cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Team") || (this.cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Support")) {
-                    for (i = 0; i < MainForm.characters.Count; i = i + 1) {
-                        if (MainForm.characters.ElementAt<Cards.Character>(i).id == text) {
-                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + MainForm.characters.ElementAt<Cards.Character>(i).title + " (" + MainForm.characters.ElementAt<Cards.Character>(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    for (i = 0; i < characters.Count; i++) {
+                        if (characters.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + characters.ElementAt(i).title + " (" + characters.ElementAt(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                             if (dialogResult == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.characters.ElementAt<Cards.Character>(i).title + " was removed";
-                                MainForm.characters.Remove(MainForm.characters.ElementAt<Cards.Character>(i));
+                                this.tsstatus.Text = "Card " + characters.ElementAt(i).title + " was removed";
+                                characters.Remove(characters.ElementAt(i));
                                 // After a confirmed removal, break leaves the loop so the tree
                                 // reload and database write below still run. The return on No
                                 // skips both, leaving the tree and the file untouched. If no ID
@@ -117,60 +117,60 @@ namespace SGDeck {
                         }
                     }
                 } else if ((this.cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Gear")) {
-                    for (i = 0; i < MainForm.gears.Count; i = i + 1) {
-                        if (MainForm.gears.ElementAt<Cards.Gear>(i).id == text) {
-                            DialogResult dialogResult2 = MessageBox.Show("Are you sure you want to delete '" + MainForm.gears.ElementAt<Cards.Gear>(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                            if (dialogResult2 == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.gears.ElementAt<Cards.Gear>(i).title + " was removed";
-                                MainForm.gears.Remove(MainForm.gears.ElementAt<Cards.Gear>(i));
+                    for (i = 0; i < gears.Count; i++) {
+                        if (gears.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + gears.ElementAt(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (dialogResult == DialogResult.Yes) {
+                                this.tsstatus.Text = "Card " + gears.ElementAt(i).title + " was removed";
+                                gears.Remove(gears.ElementAt(i));
                                 break;
                             }
                             return;
                         }
                     }
                 } else if ((this.cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Event")) {
-                    for (i = 0; i < MainForm.events.Count; i = i + 1) {
-                        if (MainForm.events.ElementAt<Cards.Event>(i).id == text) {
-                            DialogResult dialogResult3 = MessageBox.Show("Are you sure you want to delete '" + MainForm.events.ElementAt<Cards.Event>(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                            if (dialogResult3 == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.events.ElementAt<Cards.Event>(i).title + " was removed";
-                                MainForm.events.Remove(MainForm.events.ElementAt<Cards.Event>(i));
+                    for (i = 0; i < events.Count; i++) {
+                        if (events.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + events.ElementAt(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (dialogResult == DialogResult.Yes) {
+                                this.tsstatus.Text = "Card " + events.ElementAt(i).title + " was removed";
+                                events.Remove(events.ElementAt(i));
                                 break;
                             }
                             return;
                         }
                     }
                 } else if ((this.cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Adversary")) {
-                    for (i = 0; i < MainForm.adversarys.Count; i = i + 1) {
-                        if (MainForm.adversarys.ElementAt<Cards.Adversary>(i).id == text) {
-                            DialogResult dialogResult4 = MessageBox.Show("Are you sure you want to delete '" + MainForm.adversarys.ElementAt<Cards.Adversary>(i).title + " (" + MainForm.adversarys.ElementAt<Cards.Adversary>(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                            if (dialogResult4 == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.adversarys.ElementAt<Cards.Adversary>(i).title + " was removed";
-                                MainForm.adversarys.Remove(MainForm.adversarys.ElementAt<Cards.Adversary>(i));
+                    for (i = 0; i < adversarys.Count; i++) {
+                        if (adversarys.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + adversarys.ElementAt(i).title + " (" + adversarys.ElementAt(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (dialogResult == DialogResult.Yes) {
+                                this.tsstatus.Text = "Card " + adversarys.ElementAt(i).title + " was removed";
+                                adversarys.Remove(adversarys.ElementAt(i));
                                 break;
                             }
                             return;
                         }
                     }
                 } else if ((this.cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Obstacle")) {
-                    for (i = 0; i < MainForm.obstacles.Count; i = i + 1) {
-                        if (MainForm.obstacles.ElementAt<Cards.Obstacle>(i).id == text) {
-                            DialogResult dialogResult5 = MessageBox.Show("Are you sure you want to delete '" + MainForm.obstacles.ElementAt<Cards.Obstacle>(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                            if (dialogResult5 == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.obstacles.ElementAt<Cards.Obstacle>(i).title + " was removed";
-                                MainForm.obstacles.Remove(MainForm.obstacles.ElementAt<Cards.Obstacle>(i));
+                    for (i = 0; i < obstacles.Count; i++) {
+                        if (obstacles.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + obstacles.ElementAt(i).title + "' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (dialogResult == DialogResult.Yes) {
+                                this.tsstatus.Text = "Card " + obstacles.ElementAt(i).title + " was removed";
+                                obstacles.Remove(obstacles.ElementAt(i));
                                 break;
                             }
                             return;
                         }
                     }
                 } else if (this.ftype.Text == "Mission") {
-                    for (i = 0; i < MainForm.missions.Count; i = i + 1) {
-                        if (MainForm.missions.ElementAt<Cards.Mission>(i).id == text) {
-                            DialogResult dialogResult6 = MessageBox.Show("Are you sure you want to delete '" + MainForm.missions.ElementAt<Cards.Mission>(i).title + " (" + MainForm.missions.ElementAt<Cards.Mission>(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                            if (dialogResult6 == DialogResult.Yes) {
-                                this.tsstatus.Text = "Card " + MainForm.missions.ElementAt<Cards.Mission>(i).title + " was removed";
-                                MainForm.missions.Remove(MainForm.missions.ElementAt<Cards.Mission>(i));
+                    for (i = 0; i < missions.Count; i++) {
+                        if (missions.ElementAt(i).id == id) {
+                            DialogResult dialogResult = MessageBox.Show("Are you sure you want to delete '" + missions.ElementAt(i).title + " (" + missions.ElementAt(i).subtitle + ")' from the database?", "Delete Card?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                            if (dialogResult == DialogResult.Yes) {
+                                this.tsstatus.Text = "Card " + missions.ElementAt(i).title + " was removed";
+                                missions.Remove(missions.ElementAt(i));
                                 break;
                             }
                             return;
@@ -194,12 +194,12 @@ namespace SGDeck {
             try {
                 if (this.cardtree.Focused) {
                     int i;
-                    string text = (this.selectednodec.Tag as Aga.Controls.Tree.Node).ID;
+                    string id = (this.selectednodec.Tag as Aga.Controls.Tree.Node).ID;
                     this.tsstatus.Text = "Editing: " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
-                    if (!MainForm.acard && !MainForm.ecard) {
+                    if (!acard && !ecard) {
                         // ecard is set before the form is shown, so a second edit or add request
                         // is refused while this form is open.
-                        MainForm.ecard = true;
+                        ecard = true;
                         FormAddCard formAddCard = new FormAddCard();
                         formAddCard.AddCharacter = new Cards.AddCharacterDelegate(this.add_character);
                         formAddCard.AddEvent = new Cards.AddEventDelegate(this.add_event);
@@ -213,53 +213,53 @@ namespace SGDeck {
                         // "Editing:" text set above.
                         this.tsstatus.Text = (this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title;
                         if ((this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Team") || (this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Support")) {
-                            for (i = 0; i < MainForm.characters.Count; i = i + 1) {
-                                if (MainForm.characters.ElementAt<Cards.Character>(i).id == text) {
-                                    formAddCard.editdata(MainForm.characters.ElementAt<Cards.Character>(i));
-                                    // MainForm.index records the card's position in its type's
+                            for (i = 0; i < characters.Count; i++) {
+                                if (characters.ElementAt(i).id == id) {
+                                    formAddCard.editdata(characters.ElementAt(i));
+                                    // index records the card's position in its type's
                                     // list. The return stops at the first matching ID, so if IDs
                                     // are duplicated, the earliest entry is the one edited.
-                                    MainForm.index = i;
+                                    index = i;
                                     return;
                                 }
                             }
                         } else if ((this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Gear")) {
-                            for (i = 0; i < MainForm.gears.Count; i = i + 1) {
-                                if (MainForm.gears.ElementAt<Cards.Gear>(i).id == text) {
-                                    formAddCard.editdata(MainForm.gears.ElementAt<Cards.Gear>(i));
-                                    MainForm.index = i;
+                            for (i = 0; i < gears.Count; i++) {
+                                if (gears.ElementAt(i).id == id) {
+                                    formAddCard.editdata(gears.ElementAt(i));
+                                    index = i;
                                     return;
                                 }
                             }
                         } else if ((this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Event")) {
-                            for (i = 0; i < MainForm.events.Count; i = i + 1) {
-                                if (MainForm.events.ElementAt<Cards.Event>(i).id == text) {
-                                    formAddCard.editdata(MainForm.events.ElementAt<Cards.Event>(i));
-                                    MainForm.index = i;
+                            for (i = 0; i < events.Count; i++) {
+                                if (events.ElementAt(i).id == id) {
+                                    formAddCard.editdata(events.ElementAt(i));
+                                    index = i;
                                     return;
                                 }
                             }
                         } else if ((this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Adversary")) {
-                            for (i = 0; i < MainForm.adversarys.Count; i = i + 1) {
-                                if (MainForm.adversarys.ElementAt<Cards.Adversary>(i).id == text) {
-                                    formAddCard.editdata(MainForm.adversarys.ElementAt<Cards.Adversary>(i));
-                                    MainForm.index = i;
+                            for (i = 0; i < adversarys.Count; i++) {
+                                if (adversarys.ElementAt(i).id == id) {
+                                    formAddCard.editdata(adversarys.ElementAt(i));
+                                    index = i;
                                     return;
                                 }
                             }
                         } else if ((this.selectednodec.Tag as Aga.Controls.Tree.Node).Parent.Title.Contains("Obstacle")) {
-                            for (i = 0; i < MainForm.obstacles.Count; i = i + 1) {
-                                if (MainForm.obstacles.ElementAt<Cards.Obstacle>(i).id == text) {
-                                    formAddCard.editdata(MainForm.obstacles.ElementAt<Cards.Obstacle>(i));
-                                    MainForm.index = i;
+                            for (i = 0; i < obstacles.Count; i++) {
+                                if (obstacles.ElementAt(i).id == id) {
+                                    formAddCard.editdata(obstacles.ElementAt(i));
+                                    index = i;
                                     return;
                                 }
                             }
                         } else if (this.ftype.Text == "Mission") {
-                            for (i = 0; i < MainForm.missions.Count; i = i + 1) {
-                                if (MainForm.missions.ElementAt<Cards.Mission>(i).id == text) {
-                                    formAddCard.editdata(MainForm.missions.ElementAt<Cards.Mission>(i));
-                                    MainForm.index = i;
+                            for (i = 0; i < missions.Count; i++) {
+                                if (missions.ElementAt(i).id == id) {
+                                    formAddCard.editdata(missions.ElementAt(i));
+                                    index = i;
                                     return;
                                 }
                             }
@@ -279,14 +279,14 @@ namespace SGDeck {
         /// </summary>
         private void add_collection() {
             try {
-                if (MainForm.collection.Exists((Cards.Collection cl) => cl.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID) != true) {
+                if (!collection.Exists(cl => cl.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID)) {
                     // Cards.Collection is used with default(), so it is a value type. Its fields
                     // are set on this local copy before Add stores it.
                     Cards.Collection item = default(Cards.Collection);
                     if ((cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID != null) {
                         item.id = (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
                         item.quantity = 1;
-                        MainForm.collection.Add(item);
+                        collection.Add(item);
                         write_collection();
                         this.tsstatus.Text = "Added " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Title + " (" + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Subtitle + ") to collection";
                     }
@@ -305,10 +305,10 @@ namespace SGDeck {
         /// </summary>
         private void remove_collection() {
             try {
-                int index = MainForm.collection.FindIndex((Cards.Collection cl) => cl.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
+                int index = collection.FindIndex(cl => cl.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
                 if (index >= 0) {
                     if ((cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID != null) {
-                        MainForm.collection.RemoveAt(index);
+                        collection.RemoveAt(index);
                         write_collection();
                         this.tsstatus.Text = "Removed " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Title + " (" + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Subtitle + ") from collection";
                     }
