@@ -215,9 +215,9 @@ namespace SGDeck
               // Group header nodes have no ID, so double clicking a header adds nothing.
               if ((cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID != null)
               {
-                  int id = deck.FindIndex(dk => dk.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
+                  int index = deck.FindIndex(dk => dk.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
                   // FindIndex returns -1 when the card is not yet in the deck.
-                  if (id < 0)
+                  if (index < 0)
                   {
                       _deck.id = (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID;
                       _deck.num = 1;
@@ -244,17 +244,17 @@ namespace SGDeck
       /// </summary>
       private void modify_quantity ()
       {
-         int id = deck.FindIndex(dk => dk.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
-         if (id >= 0)
+         int index = deck.FindIndex(dk => dk.id == (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
+         if (index >= 0)
          {
-            _deck.id = deck.ElementAt(id).id;
+            _deck.id = deck.ElementAt(index).id;
             // The cast to ushort is unchecked, so a count of 65535 wraps to 0.
-            _deck.num = (ushort)(deck.ElementAt(id).num + 1);
-            // The new entry is appended before RemoveAt(id). Appending does not shift earlier
-            // items, so id still points at the old entry.
+            _deck.num = (ushort)(deck.ElementAt(index).num + 1);
+            // The new entry is appended before RemoveAt(index). Appending does not shift earlier
+            // items, so index still points at the old entry.
             deck.Add(_deck);
             tsstatus.Text = "Increased the quantity of " + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Title + " (" + (cardtree.SelectedNode.Tag as Aga.Controls.Tree.Node).Subtitle + ") to: " + _deck.num;
-            deck.RemoveAt(id);
+            deck.RemoveAt(index);
             tssavedeck.Enabled = true;
          }
          else
@@ -271,12 +271,11 @@ namespace SGDeck
       {
          try
          {
-            int id = deck.FindIndex(dk => dk.id == (decktree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
+            int index = deck.FindIndex(dk => dk.id == (decktree.SelectedNode.Tag as Aga.Controls.Tree.Node).ID);
             // The node is kept before load_deck_tree replaces the tree, so its title and subtitle
             // are still available for the message.
             Aga.Controls.Tree.Node removed = decktree.SelectedNode.Tag as Aga.Controls.Tree.Node;
-            string cardid = removed.ID;
-            deck.RemoveAt(id);
+            deck.RemoveAt(index);
             load_deck_tree();
             tsstatus.Text = "Removed " + removed.Title + " (" + removed.Subtitle + ") from the deck";
             tssavedeck.Enabled = true;
@@ -398,13 +397,12 @@ namespace SGDeck
       {
          if (collection.Count() > 0)
          {
-            int id = 0;
             // Header nodes have a null ID, so they never match and would be greyed. The header
             // styling below then overrides their text colour with white.
-            id = collection.FindIndex(col => (e.Node.Tag as Aga.Controls.Tree.Node).ID != null && col.id == (e.Node.Tag as Aga.Controls.Tree.Node).ID);
-            if (id >= 0)
+            int index = collection.FindIndex(col => (e.Node.Tag as Aga.Controls.Tree.Node).ID != null && col.id == (e.Node.Tag as Aga.Controls.Tree.Node).ID);
+            if (index >= 0)
             {
-               if (collection.ElementAt(id).quantity < 1)
+               if (collection.ElementAt(index).quantity < 1)
                {
                   e.TextColor = System.Drawing.Color.Gray;
                }
@@ -462,11 +460,10 @@ namespace SGDeck
       {
          if (collection.Count() > 0)
          {
-            int id = 0;
-            id = collection.FindIndex(col => (e.Node.Tag as Aga.Controls.Tree.Node).ID != null && col.id == (e.Node.Tag as Aga.Controls.Tree.Node).ID);
-            if (id >= 0)
+            int index = collection.FindIndex(col => (e.Node.Tag as Aga.Controls.Tree.Node).ID != null && col.id == (e.Node.Tag as Aga.Controls.Tree.Node).ID);
+            if (index >= 0)
             {
-               if (collection.ElementAt(id).quantity < 1)
+               if (collection.ElementAt(index).quantity < 1)
                {
                   e.TextColor = System.Drawing.Color.Gray;
                }
