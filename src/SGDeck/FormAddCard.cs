@@ -195,7 +195,7 @@ namespace SGDeck
             {
                 // A type text typed by the user that matches no case adds nothing, but the fields
                 // are still cleared below.
-                switch ((string)ctype.Text)
+                switch (ctype.Text)
                 {
                     case "Character":
                         {
