@@ -199,39 +199,40 @@ namespace SGDeck
                                         t1 = adv_cont_character(advsel1.Text, advcond1.Text, advcont1.Text, i);
                                         // All four advanced conditions are always evaluated, even
                                         // when they are not enabled. Which of them count is
-                                        // decided below by sen1 to sen3.
+                                        // decided below by link1_used to link3_used.
                                         t2 = adv_cont_character(advsel2.Text, advcond2.Text, advcont2.Text, i);
                                         t3 = adv_cont_character(advsel3.Text, advcond3.Text, advcont3.Text, i);
                                         t4 = adv_cont_character(advsel4.Text, advcond4.Text, advcont4.Text, i);
-                                        // sen1, sen2 and sen3 enable conditions 2, 3 and 4 in
-                                        // turn. Only an enabled chain counts: condition 3 is read
-                                        // only when 2 is on, and 4 only when 3 is on. s1, s2 and
-                                        // s3 choose the join before conditions 2, 3 and 4: true
-                                        // means AND and false means OR. C# gives && priority over
-                                        // ||, so the ANDs are grouped first. For example, with s1
-                                        // true and s2 false, the result is (t1 AND t2) OR t3.
-                                        if (sen1 == true)
+                                        // link1_used, link2_used and link3_used enable conditions
+                                        // 2, 3 and 4 in turn. Only an enabled chain counts:
+                                        // condition 3 is read only when 2 is on, and 4 only when 3
+                                        // is on. link1_and, link2_and and link3_and choose the join
+                                        // before conditions 2, 3 and 4: true means AND and false
+                                        // means OR. C# gives && priority over ||, so the ANDs are
+                                        // grouped first. For example, with link1_and true and
+                                        // link2_and false, the result is (t1 AND t2) OR t3.
+                                        if (link1_used == true)
                                         {
-                                            if (sen2 == true)
+                                            if (link2_used == true)
                                             {
                                                 // All four conditions are enabled. There are eight
-                                                // combinations of s1, s2 and s3.
-                                                if (sen3 == true)
+                                                // combinations of link1_and, link2_and and link3_and.
+                                                if (link3_used == true)
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 && t3 && t4;
                                                             else
                                                                 val = t1 && t2 && t3 || t4;
                                                         }
                                                         else
                                                         {
-                                                            // With s2 false, the OR splits the rows into
-                                                            // (t1 AND t2) and t3, which s3 may join to t4.
-                                                            if (s3 == true)
+                                                            // With link2_and false, the OR splits the rows into
+                                                            // (t1 AND t2) and t3, which link3_and may join to t4.
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
@@ -239,9 +240,9 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 && t3 && t4;
                                                             else
                                                                 val = t1 || t2 && t3 || t4;
@@ -249,7 +250,7 @@ namespace SGDeck
                                                         else
                                                         {
                                                             // This is t1 OR t2 OR (t3 AND t4).
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
@@ -258,18 +259,18 @@ namespace SGDeck
                                                 }
                                                 else
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
                                                         // Three conditions are enabled, so t4 is ignored.
-                                                        // There are four combinations of s1 and s2.
-                                                        if (s2 == true)
+                                                        // There are four combinations of link1_and and link2_and.
+                                                        if (link2_and == true)
                                                             val = t1 && t2 && t3;
                                                         else
                                                             val = t1 && t2 || t3;
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                             val = t1 || t2 && t3;
                                                         else
                                                             val = t1 || t2 || t3;
@@ -278,9 +279,9 @@ namespace SGDeck
                                             }
                                             else
                                             {
-                                                // Two conditions are enabled, and s1 alone decides
+                                                // Two conditions are enabled, and link1_and alone decides
                                                 // between AND and OR.
-                                                if (s1 == true)
+                                                if (link1_and == true)
                                                     val = t1 && t2;
                                                 else
                                                     val = t1 || t2;
@@ -449,24 +450,24 @@ namespace SGDeck
                                         t4 = adv_cont_event(advsel4.Text, advcond4.Text, advcont4.Text, i);
                                         // The joins follow the same table as in the character
                                         // loop. AND binds tighter than OR.
-                                        if (sen1 == true)
+                                        if (link1_used == true)
                                         {
-                                            if (sen2 == true)
+                                            if (link2_used == true)
                                             {
-                                                if (sen3 == true)
+                                                if (link3_used == true)
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 && t3 && t4;
                                                             else
                                                                 val = t1 && t2 && t3 || t4;
                                                         }
                                                         else
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
@@ -474,16 +475,16 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 && t3 && t4;
                                                             else
                                                                 val = t1 || t2 && t3 || t4;
                                                         }
                                                         else
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
@@ -492,16 +493,16 @@ namespace SGDeck
                                                 }
                                                 else
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                             val = t1 && t2 && t3;
                                                         else
                                                             val = t1 && t2 || t3;
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                             val = t1 || t2 && t3;
                                                         else
                                                             val = t1 || t2 || t3;
@@ -510,7 +511,7 @@ namespace SGDeck
                                             }
                                             else
                                             {
-                                                if (s1 == true)
+                                                if (link1_and == true)
                                                     val = t1 && t2;
                                                 else
                                                     val = t1 || t2;
@@ -633,24 +634,24 @@ namespace SGDeck
                                             t2 = adv_cont_gear(advsel2.Text, advcond2.Text, advcont2.Text, i);
                                             t3 = adv_cont_gear(advsel3.Text, advcond3.Text, advcont3.Text, i);
                                             t4 = adv_cont_gear(advsel4.Text, advcond4.Text, advcont4.Text, i);
-                                            if (sen1 == true)
+                                            if (link1_used == true)
                                             {
-                                                if (sen2 == true)
+                                                if (link2_used == true)
                                                 {
-                                                    if (sen3 == true)
+                                                    if (link3_used == true)
                                                     {
-                                                        if (s1 == true)
+                                                        if (link1_and == true)
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 && t2 && t3 && t4;
                                                                 else
                                                                     val = t1 && t2 && t3 || t4;
                                                             }
                                                             else
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 && t2 || t3 && t4;
                                                                 else
                                                                     val = t1 && t2 || t3 || t4;
@@ -658,16 +659,16 @@ namespace SGDeck
                                                         }
                                                         else
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 || t2 && t3 && t4;
                                                                 else
                                                                     val = t1 || t2 && t3 || t4;
                                                             }
                                                             else
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 || t2 || t3 && t4;
                                                                 else
                                                                     val = t1 || t2 || t3 || t4;
@@ -676,16 +677,16 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s1 == true)
+                                                        if (link1_and == true)
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                                 val = t1 && t2 && t3;
                                                             else
                                                                 val = t1 && t2 || t3;
                                                         }
                                                         else
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                                 val = t1 || t2 && t3;
                                                             else
                                                                 val = t1 || t2 || t3;
@@ -694,7 +695,7 @@ namespace SGDeck
                                                 }
                                                 else
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                         val = t1 && t2;
                                                     else
                                                         val = t1 || t2;
@@ -816,24 +817,24 @@ namespace SGDeck
                                             t2 = adv_cont_obstacle(advsel2.Text, advcond2.Text, advcont2.Text, i);
                                             t3 = adv_cont_obstacle(advsel3.Text, advcond3.Text, advcont3.Text, i);
                                             t4 = adv_cont_obstacle(advsel4.Text, advcond4.Text, advcont4.Text, i);
-                                            if (sen1 == true)
+                                            if (link1_used == true)
                                             {
-                                                if (sen2 == true)
+                                                if (link2_used == true)
                                                 {
-                                                    if (sen3 == true)
+                                                    if (link3_used == true)
                                                     {
-                                                        if (s1 == true)
+                                                        if (link1_and == true)
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 && t2 && t3 && t4;
                                                                 else
                                                                     val = t1 && t2 && t3 || t4;
                                                             }
                                                             else
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 && t2 || t3 && t4;
                                                                 else
                                                                     val = t1 && t2 || t3 || t4;
@@ -841,16 +842,16 @@ namespace SGDeck
                                                         }
                                                         else
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 || t2 && t3 && t4;
                                                                 else
                                                                     val = t1 || t2 && t3 || t4;
                                                             }
                                                             else
                                                             {
-                                                                if (s3 == true)
+                                                                if (link3_and == true)
                                                                     val = t1 || t2 || t3 && t4;
                                                                 else
                                                                     val = t1 || t2 || t3 || t4;
@@ -859,16 +860,16 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s1 == true)
+                                                        if (link1_and == true)
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                                 val = t1 && t2 && t3;
                                                             else
                                                                 val = t1 && t2 || t3;
                                                         }
                                                         else
                                                         {
-                                                            if (s2 == true)
+                                                            if (link2_and == true)
                                                                 val = t1 || t2 && t3;
                                                             else
                                                                 val = t1 || t2 || t3;
@@ -877,7 +878,7 @@ namespace SGDeck
                                                 }
                                                 else
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                         val = t1 && t2;
                                                     else
                                                         val = t1 || t2;
@@ -1027,24 +1028,24 @@ namespace SGDeck
                                                 t2 = adv_cont_adversary(advsel2.Text, advcond2.Text, advcont2.Text, i);
                                                 t3 = adv_cont_adversary(advsel3.Text, advcond3.Text, advcont3.Text, i);
                                                 t4 = adv_cont_adversary(advsel4.Text, advcond4.Text, advcont4.Text, i);
-                                                if (sen1 == true)
+                                                if (link1_used == true)
                                                 {
-                                                    if (sen2 == true)
+                                                    if (link2_used == true)
                                                     {
-                                                        if (sen3 == true)
+                                                        if (link3_used == true)
                                                         {
-                                                            if (s1 == true)
+                                                            if (link1_and == true)
                                                             {
-                                                                if (s2 == true)
+                                                                if (link2_and == true)
                                                                 {
-                                                                    if (s3 == true)
+                                                                    if (link3_and == true)
                                                                         val = t1 && t2 && t3 && t4;
                                                                     else
                                                                         val = t1 && t2 && t3 || t4;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (s3 == true)
+                                                                    if (link3_and == true)
                                                                         val = t1 && t2 || t3 && t4;
                                                                     else
                                                                         val = t1 && t2 || t3 || t4;
@@ -1052,16 +1053,16 @@ namespace SGDeck
                                                             }
                                                             else
                                                             {
-                                                                if (s2 == true)
+                                                                if (link2_and == true)
                                                                 {
-                                                                    if (s3 == true)
+                                                                    if (link3_and == true)
                                                                         val = t1 || t2 && t3 && t4;
                                                                     else
                                                                         val = t1 || t2 && t3 || t4;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (s3 == true)
+                                                                    if (link3_and == true)
                                                                         val = t1 || t2 || t3 && t4;
                                                                     else
                                                                         val = t1 || t2 || t3 || t4;
@@ -1070,16 +1071,16 @@ namespace SGDeck
                                                         }
                                                         else
                                                         {
-                                                            if (s1 == true)
+                                                            if (link1_and == true)
                                                             {
-                                                                if (s2 == true)
+                                                                if (link2_and == true)
                                                                     val = t1 && t2 && t3;
                                                                 else
                                                                     val = t1 && t2 || t3;
                                                             }
                                                             else
                                                             {
-                                                                if (s2 == true)
+                                                                if (link2_and == true)
                                                                     val = t1 || t2 && t3;
                                                                 else
                                                                     val = t1 || t2 || t3;
@@ -1088,7 +1089,7 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s1 == true)
+                                                        if (link1_and == true)
                                                             val = t1 && t2;
                                                         else
                                                             val = t1 || t2;
@@ -1233,24 +1234,24 @@ namespace SGDeck
                                         t2 = adv_cont_mission(advsel2.Text, advcond2.Text, advcont2.Text, i);
                                         t3 = adv_cont_mission(advsel3.Text, advcond3.Text, advcont3.Text, i);
                                         t4 = adv_cont_mission(advsel4.Text, advcond4.Text, advcont4.Text, i);
-                                        if (sen1 == true)
+                                        if (link1_used == true)
                                         {
-                                            if (sen2 == true)
+                                            if (link2_used == true)
                                             {
-                                                if (sen3 == true)
+                                                if (link3_used == true)
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 && t3 && t4;
                                                             else
                                                                 val = t1 && t2 && t3 || t4;
                                                         }
                                                         else
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 && t2 || t3 && t4;
                                                             else
                                                                 val = t1 && t2 || t3 || t4;
@@ -1258,16 +1259,16 @@ namespace SGDeck
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 && t3 && t4;
                                                             else
                                                                 val = t1 || t2 && t3 || t4;
                                                         }
                                                         else
                                                         {
-                                                            if (s3 == true)
+                                                            if (link3_and == true)
                                                                 val = t1 || t2 || t3 && t4;
                                                             else
                                                                 val = t1 || t2 || t3 || t4;
@@ -1276,16 +1277,16 @@ namespace SGDeck
                                                 }
                                                 else
                                                 {
-                                                    if (s1 == true)
+                                                    if (link1_and == true)
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                             val = t1 && t2 && t3;
                                                         else
                                                             val = t1 && t2 || t3;
                                                     }
                                                     else
                                                     {
-                                                        if (s2 == true)
+                                                        if (link2_and == true)
                                                             val = t1 || t2 && t3;
                                                         else
                                                             val = t1 || t2 || t3;
@@ -1294,7 +1295,7 @@ namespace SGDeck
                                             }
                                             else
                                             {
-                                                if (s1 == true)
+                                                if (link1_and == true)
                                                     val = t1 && t2;
                                                 else
                                                     val = t1 || t2;

@@ -45,19 +45,19 @@ namespace SGDeck {
         /// </summary>
         private static bool fsetcon = true;
         /// <summary>
-        /// s1 to s3 hold the joining operator after each advanced row: true for "&amp;", false for
-        /// "|". Left as they were when the link is "None".
+        /// link1_and to link3_and hold the joining operator after each advanced row: true for
+        /// "&amp;", false for "|". Left as they were when the link is "None".
         /// </summary>
-        private static bool s1 = false;
-        private static bool s2 = false;
-        private static bool s3 = false;
+        private static bool link1_and = false;
+        private static bool link2_and = false;
+        private static bool link3_and = false;
         /// <summary>
-        /// sen1 to sen3 record whether advanced rows 2 to 4 are enabled, following whether the link
-        /// before each row is "None".
+        /// link1_used to link3_used record whether advanced rows 2 to 4 are enabled, following
+        /// whether the link before each row is "None".
         /// </summary>
-        private static bool sen1 = false;
-        private static bool sen2 = false;
-        private static bool sen3 = false;
+        private static bool link1_used = false;
+        private static bool link2_used = false;
+        private static bool link3_used = false;
         private static string deck_path = "";
         private static string collection_path = "";
         private static bool acard = false;
@@ -84,24 +84,24 @@ namespace SGDeck {
                 advcond2.Text = "=";
                 advcont2.Text = "";
                 advlink2.Text = "None";
-                sen1 = false;
+                link1_used = false;
             }
             else {
                 advsel2.Enabled = true;
                 advcond2.Enabled = true;
                 advcont2.Enabled = true;
                 advlink2.Enabled = true;
-                sen1 = true;
+                link1_used = true;
             }
 
-            // Any value other than "|" or "&" leaves s1 unchanged, so after "None" it keeps its
-            // last value; sen1 is what shows the link is unused.
+            // Any value other than "|" or "&" leaves link1_and unchanged, so after "None" it keeps
+            // its last value; link1_used is what shows the link is unused.
             if (advlink1.Text == "|") {
-                s1 = false;
+                link1_and = false;
             }
 
             if (advlink1.Text == "&") {
-                s1 = true;
+                link1_and = true;
             }
         }
 
@@ -119,21 +119,21 @@ namespace SGDeck {
                 advcond3.Text = "=";
                 advcont3.Text = "";
                 advlink3.Text = "None";
-                sen2 = false;
+                link2_used = false;
             }
             else {
                 advsel3.Enabled = true;
                 advcond3.Enabled = true;
                 advcont3.Enabled = true;
                 advlink3.Enabled = true;
-                sen2 = true;
+                link2_used = true;
             }
             if (advlink2.Text == "|") {
-                s2 = false;
+                link2_and = false;
             }
 
             if (advlink2.Text == "&") {
-                s2 = true;
+                link2_and = true;
             }
         }
 
@@ -148,20 +148,20 @@ namespace SGDeck {
                 advsel4.Text = "All";
                 advcond4.Text = "=";
                 advcont4.Text = "";
-                sen3 = false;
+                link3_used = false;
             }
             else {
                 advsel4.Enabled = true;
                 advcond4.Enabled = true;
                 advcont4.Enabled = true;
-                sen3 = true;
+                link3_used = true;
             }
             if (advlink3.Text == "|") {
-                s3 = false;
+                link3_and = false;
             }
 
             if (advlink3.Text == "&") {
-                s3 = true;
+                link3_and = true;
             }
         }
 
