@@ -19,44 +19,44 @@ namespace SGDeck
 			// adversaries, missions), so if an id appears in more than one list, the earliest list
 			// wins. pid is the index of the root category node and stays 0 unless a branch below
 			// changes it.
-			int h, i;
+			int index, i;
 			int pid = 0, pnode = 0;
 			
-			h = characters.FindIndex(delegate(Cards.Character ch)
+			index = characters.FindIndex(delegate(Cards.Character ch)
 					{ return ch.id.Equals(id); });
 			
-			if (h == -1)
+			if (index == -1)
 			{
-				h = events.FindIndex(delegate(Cards.Event ev)
+				index = events.FindIndex(delegate(Cards.Event ev)
 						{ return ev.id.Equals(id); });
 
-				if (h == -1)
+				if (index == -1)
 				{
-					h = gears.FindIndex(delegate(Cards.Gear gr)
+					index = gears.FindIndex(delegate(Cards.Gear gr)
 							{ return gr.id.Equals(id); });
 
-					if (h == -1)
+					if (index == -1)
 					{
-						h = obstacles.FindIndex(delegate(Cards.Obstacle ob)
+						index = obstacles.FindIndex(delegate(Cards.Obstacle ob)
 								{ return ob.id.Equals(id); });
 
-						if (h == -1)
+						if (index == -1)
 						{																						
-							h = adversarys.FindIndex(delegate(Cards.Adversary ad)
+							index = adversarys.FindIndex(delegate(Cards.Adversary ad)
 									{ return ad.id.Equals(id); });
 
-							if (h == -1)
+							if (index == -1)
 							{
-								h = missions.FindIndex(delegate(Cards.Mission mi)
+								index = missions.FindIndex(delegate(Cards.Mission mi)
 										{ return mi.id.Equals(id); });
 
 								// For a mission, the child index of the root and the number of
 								// nodes to scan both come from its type. For any other type, pnode
 								// stays 0, the scan is skipped, and the method falls through to
 								// the default node at the end.
-								if (h > -1)
+								if (index > -1)
 								{
-									switch (missions.ElementAt(h).type)
+									switch (missions.ElementAt(index).type)
 									{
 										case "Culture":
 											pid = 0;
@@ -87,14 +87,14 @@ namespace SGDeck
 									// category. Otherwise the indexer goes out of range.
 									for (i = 0; i < pnode; i++)
 									{
-										if (tmodel.Root.Nodes[pid].Nodes[i].ID == missions.ElementAt(h).id)
+										if (tmodel.Root.Nodes[pid].Nodes[i].ID == missions.ElementAt(index).id)
 										{
 											return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 										}
 									}
 								}
 							}
-							else if (h > -1)
+							else if (index > -1)
 							{	
 								// The position of the adversary category under the root depends on
 								// the card type selected in ftype. It is index 1 under "Villain"
@@ -106,27 +106,27 @@ namespace SGDeck
 													
 								for (i = 0; i < node_adv_num; i++)
 								{
-									if (tmodel.Root.Nodes[pid].Nodes[i].ID == adversarys.ElementAt(h).id)
+									if (tmodel.Root.Nodes[pid].Nodes[i].ID == adversarys.ElementAt(index).id)
 									{
 										return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 									}
 								}
 							}
 						}
-						else if (h > -1)
+						else if (index > -1)
 						{			
 							// Obstacles are looked up under the first root category, because pid
 							// is still 0 here.
 							for (i = 0; i < node_obst_num; i++)
 							{
-								if (tmodel.Root.Nodes[pid].Nodes[i].ID == obstacles.ElementAt(h).id)
+								if (tmodel.Root.Nodes[pid].Nodes[i].ID == obstacles.ElementAt(index).id)
 								{
 									return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 								}
 							}
 						}
 					}
-					else if (h > -1)
+					else if (index > -1)
 					{
 						// Under the "Hero" filter the gear category sits at root index 3. Under
 						// any other filter it is at index 0.
@@ -137,14 +137,14 @@ namespace SGDeck
 
 						for (i = 0; i < node_gear_num; i++)
 						{
-							if (tmodel.Root.Nodes[pid].Nodes[i].ID == gears.ElementAt(h).id)
+							if (tmodel.Root.Nodes[pid].Nodes[i].ID == gears.ElementAt(index).id)
 							{
 								return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 							}
 						}
 					}
 				}
-				else if (h > -1)
+				else if (index > -1)
 				{
 					// Under the "Hero" filter the event category sits at root index 2. Under any
 					// other filter it is at index 0.
@@ -155,28 +155,28 @@ namespace SGDeck
 
 					for (i = 0; i < node_event_num; i++)
 					{
-						if (tmodel.Root.Nodes[pid].Nodes[i].ID == events.ElementAt(h).id)
+						if (tmodel.Root.Nodes[pid].Nodes[i].ID == events.ElementAt(index).id)
 						{
 							return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 						}
 					}
 				}
 			}
-			else if (h > -1)
+			else if (index > -1)
 			{
 				// Only the "Team" and "Support" traits are searched. A character with any other
 				// trait falls through to the default node.
-				if (characters.ElementAt(h).trait == "Team")
+				if (characters.ElementAt(index).trait == "Team")
 				{
 					for (i = 0; i < node_team_num; i++)
 					{
-						if (tmodel.Root.Nodes[0].Nodes[i].ID == characters.ElementAt(h).id)
+						if (tmodel.Root.Nodes[0].Nodes[i].ID == characters.ElementAt(index).id)
 						{
 							return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 						}
 					}
 				}
-				else if (characters.ElementAt(h).trait == "Support")
+				else if (characters.ElementAt(index).trait == "Support")
 				{	
 					// Support characters sit at root index 1 under the "Hero" and "Character"
 					// filters, and at index 0 otherwise.
@@ -187,7 +187,7 @@ namespace SGDeck
 					
 					for (i = 0; i < node_supp_num; i++)
 					{
-						if (tmodel.Root.Nodes[pid].Nodes[i].ID == characters.ElementAt(h).id)
+						if (tmodel.Root.Nodes[pid].Nodes[i].ID == characters.ElementAt(index).id)
 						{
 							return cardtree.FindNode(tmodel.GetPath(tmodel.Root.Nodes[pid].Nodes[i]));
 						}
