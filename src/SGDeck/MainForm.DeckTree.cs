@@ -15,11 +15,11 @@ namespace SGDeck
 		/// count and stats.
 		/// </summary>
 		void load_deck_tree(){
-			// ad is the index of the most recently added top-level category node, so each block
-			// can address its own category. For a Hero deck it goes 0 then 1 (the two character
+			// index is the position of the most recently added top-level category node, so each
+			// block can address its own category. For a Hero deck it goes 0 then 1 (the two character
 			// nodes), then 2 (Event) and 3 (Gear). For a Villain deck it goes 0 (Obstacle) then 1
 			// (Adversary).
-			int ad = -1;
+			int index = -1;
 			// These counters are the index of the next child within each category. They are
 			// fields, so they must be reset here or indexing would start past the end of the fresh
 			// nodes.
@@ -44,19 +44,19 @@ namespace SGDeck
 			   fdtype.Text == "Team" || 
 			   fdtype.Text == "Support")
 			{
-				// Moves ad from -1 to 0, the first character category. Team and Support decks stop
-				// here, so their single node sits at index 0.
-				ad++;
+				// Moves index from -1 to 0, the first character category. Team and Support decks
+				// stop here, so their single node sits at index 0.
+				index++;
 				if(fdtype.Text == "Hero"){
 					tmodeld.Root.Nodes.Add(new Node("Character - Team"));
 					tmodeld.Root.Nodes.Add(new Node("Character - Support"));
 					// Hero and Character decks add a second node, so Support children go to index
 					// 1.
-					ad++;
+					index++;
 				}else if(fdtype.Text == "Character"){
 					tmodeld.Root.Nodes.Add(new Node("Team"));
 					tmodeld.Root.Nodes.Add(new Node("Support"));
-					ad++;
+					index++;
 				}
 				if(fdtype.Text == "Team"){
 					tmodeld.Root.Nodes.Add(new Node("Team"));
@@ -101,20 +101,20 @@ namespace SGDeck
 								   fdtype.Text == "Character" || 
 								   fdtype.Text == "Hero")
 								{
-									// ad is 0 for a Support deck and 1 for Hero or Character,
+									// index is 0 for a Support deck and 1 for Hero or Character,
 									// which is always the Support node.
-									tmodeld.Root.Nodes[ad].Nodes.Add(new Node(characters.ElementAt(i).title));
+									tmodeld.Root.Nodes[index].Nodes.Add(new Node(characters.ElementAt(i).title));
 									
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Subtitle = characters.ElementAt(i).subtitle;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Trait = characters.ElementAt(i).assoc;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Cost = characters.ElementAt(i).cost;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Culture = characters.ElementAt(i).culture;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Science = characters.ElementAt(i).science;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Combat = characters.ElementAt(i).combat;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Ingenuity = characters.ElementAt(i).ingenuity;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].GameText = characters.ElementAt(i).gt;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].ID = characters.ElementAt(i).id;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_supp_num].Quantity = deck.ElementAt(j).num.ToString();
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Subtitle = characters.ElementAt(i).subtitle;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Trait = characters.ElementAt(i).assoc;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Cost = characters.ElementAt(i).cost;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Culture = characters.ElementAt(i).culture;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Science = characters.ElementAt(i).science;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Combat = characters.ElementAt(i).combat;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Ingenuity = characters.ElementAt(i).ingenuity;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].GameText = characters.ElementAt(i).gt;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].ID = characters.ElementAt(i).id;
+									tmodeld.Root.Nodes[index].Nodes[dnode_supp_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_supp_num++;
 								}
 							}
@@ -128,18 +128,18 @@ namespace SGDeck
 				tmodeld.Root.Nodes.Add(new Node("Event"));
 				// The Event node is index 2 after the two character nodes of a Hero deck, or index
 				// 0 for an Event deck.
-				ad++;
+				index++;
 				for(int i=0; i<events.Count; i++){
 					for(int j=0; j<deck.Count; j++){
 						if(events.ElementAt(i).id == deck.ElementAt(j).id){
-							tmodeld.Root.Nodes[ad].Nodes.Add(new Node(events.ElementAt(i).title));
+							tmodeld.Root.Nodes[index].Nodes.Add(new Node(events.ElementAt(i).title));
 							
 							// Events and gear carry no stat values, so those columns stay unset.
-							tmodeld.Root.Nodes[ad].Nodes[dnode_event_num].Trait = events.ElementAt(i).assoc;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_event_num].Cost = events.ElementAt(i).cost;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_event_num].GameText = events.ElementAt(i).gt;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_event_num].ID = events.ElementAt(i).id;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_event_num].Quantity = deck.ElementAt(j).num.ToString();
+							tmodeld.Root.Nodes[index].Nodes[dnode_event_num].Trait = events.ElementAt(i).assoc;
+							tmodeld.Root.Nodes[index].Nodes[dnode_event_num].Cost = events.ElementAt(i).cost;
+							tmodeld.Root.Nodes[index].Nodes[dnode_event_num].GameText = events.ElementAt(i).gt;
+							tmodeld.Root.Nodes[index].Nodes[dnode_event_num].ID = events.ElementAt(i).id;
+							tmodeld.Root.Nodes[index].Nodes[dnode_event_num].Quantity = deck.ElementAt(j).num.ToString();
 							dnode_event_num++;
 						}
 					}
@@ -149,17 +149,17 @@ namespace SGDeck
 			   fdtype.Text == "Gear"){
 				tmodeld.Root.Nodes.Add(new Node("Gear"));
 				// The Gear node is index 3 for a Hero deck and 0 for a Gear deck.
-				ad++;
+				index++;
 				for(int i=0; i<gears.Count; i++){
 					for(int j=0; j<deck.Count; j++){
 						if(gears.ElementAt(i).id == deck.ElementAt(j).id){
-							tmodeld.Root.Nodes[ad].Nodes.Add(new Node(gears.ElementAt(i).title));
+							tmodeld.Root.Nodes[index].Nodes.Add(new Node(gears.ElementAt(i).title));
 							
-							tmodeld.Root.Nodes[ad].Nodes[dnode_gear_num].Trait = gears.ElementAt(i).assoc;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_gear_num].Cost = gears.ElementAt(i).cost;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_gear_num].GameText = gears.ElementAt(i).gt;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_gear_num].ID = gears.ElementAt(i).id;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_gear_num].Quantity = deck.ElementAt(j).num.ToString();
+							tmodeld.Root.Nodes[index].Nodes[dnode_gear_num].Trait = gears.ElementAt(i).assoc;
+							tmodeld.Root.Nodes[index].Nodes[dnode_gear_num].Cost = gears.ElementAt(i).cost;
+							tmodeld.Root.Nodes[index].Nodes[dnode_gear_num].GameText = gears.ElementAt(i).gt;
+							tmodeld.Root.Nodes[index].Nodes[dnode_gear_num].ID = gears.ElementAt(i).id;
+							tmodeld.Root.Nodes[index].Nodes[dnode_gear_num].Quantity = deck.ElementAt(j).num.ToString();
 							dnode_gear_num++;
 						}
 					}
@@ -168,22 +168,22 @@ namespace SGDeck
 			if(fdtype.Text == "Villain" ||
 			   fdtype.Text == "Obstacle"){
 				tmodeld.Root.Nodes.Add(new Node("Obstacle"));
-				// Villain and Obstacle decks start from ad = -1, so Obstacle becomes index 0.
-				ad++;
+				// Villain and Obstacle decks start from index = -1, so Obstacle becomes index 0.
+				index++;
 				for(int i=0; i<obstacles.Count; i++){
 					for(int j=0; j<deck.Count; j++){
 						if(obstacles.ElementAt(i).id == deck.ElementAt(j).id){
-							tmodeld.Root.Nodes[ad].Nodes.Add(new Node(obstacles.ElementAt(i).title));
+							tmodeld.Root.Nodes[index].Nodes.Add(new Node(obstacles.ElementAt(i).title));
 							
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Trait = obstacles.ElementAt(i).assoc;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Cost = obstacles.ElementAt(i).cost;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Culture = obstacles.ElementAt(i).culture;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Science = obstacles.ElementAt(i).science;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Combat = obstacles.ElementAt(i).combat;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Ingenuity = obstacles.ElementAt(i).ingenuity;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].GameText = obstacles.ElementAt(i).gt;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].ID = obstacles.ElementAt(i).id;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_obst_num].Quantity = deck.ElementAt(j).num.ToString();
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Trait = obstacles.ElementAt(i).assoc;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Cost = obstacles.ElementAt(i).cost;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Culture = obstacles.ElementAt(i).culture;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Science = obstacles.ElementAt(i).science;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Combat = obstacles.ElementAt(i).combat;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Ingenuity = obstacles.ElementAt(i).ingenuity;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].GameText = obstacles.ElementAt(i).gt;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].ID = obstacles.ElementAt(i).id;
+							tmodeld.Root.Nodes[index].Nodes[dnode_obst_num].Quantity = deck.ElementAt(j).num.ToString();
 							dnode_obst_num++;
 						}
 					}
@@ -193,23 +193,23 @@ namespace SGDeck
 			   fdtype.Text == "Adversary"){
 				tmodeld.Root.Nodes.Add(new Node("Adversary"));
 				// The Adversary node is index 1 for a Villain deck and 0 for an Adversary deck.
-				ad++;
+				index++;
 				for(int i=0; i<adversarys.Count; i++){
 					for(int j=0; j<deck.Count; j++){
 						if(adversarys.ElementAt(i).id == deck.ElementAt(j).id){
-							tmodeld.Root.Nodes[ad].Nodes.Add(new Node(adversarys.ElementAt(i).title));
+							tmodeld.Root.Nodes[index].Nodes.Add(new Node(adversarys.ElementAt(i).title));
 							
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Subtitle = adversarys.ElementAt(i).subtitle;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Trait = adversarys.ElementAt(i).assoc;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Cost = adversarys.ElementAt(i).cost;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Culture = adversarys.ElementAt(i).culture;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Science = adversarys.ElementAt(i).science;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Combat = adversarys.ElementAt(i).combat;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Ingenuity = adversarys.ElementAt(i).ingenuity;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Revive = adversarys.ElementAt(i).revive;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].GameText = adversarys.ElementAt(i).gt;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].ID = adversarys.ElementAt(i).id;
-							tmodeld.Root.Nodes[ad].Nodes[dnode_adv_num].Quantity = deck.ElementAt(j).num.ToString();
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Subtitle = adversarys.ElementAt(i).subtitle;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Trait = adversarys.ElementAt(i).assoc;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Cost = adversarys.ElementAt(i).cost;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Culture = adversarys.ElementAt(i).culture;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Science = adversarys.ElementAt(i).science;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Combat = adversarys.ElementAt(i).combat;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Ingenuity = adversarys.ElementAt(i).ingenuity;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Revive = adversarys.ElementAt(i).revive;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].GameText = adversarys.ElementAt(i).gt;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].ID = adversarys.ElementAt(i).id;
+							tmodeld.Root.Nodes[index].Nodes[dnode_adv_num].Quantity = deck.ElementAt(j).num.ToString();
 							dnode_adv_num++;
 						}
 					}
@@ -220,61 +220,61 @@ namespace SGDeck
 				tmodeld.Root.Nodes.Add(new Node("Science"));
 				tmodeld.Root.Nodes.Add(new Node("Combat"));
 				tmodeld.Root.Nodes.Add(new Node("Ingenuity"));
-				// ad is fixed at 3 so the four mission nodes are addressed as ad-3 through ad:
-				// Culture 0, Science 1, Combat 2, Ingenuity 3. Adding or reordering nodes here
-				// means changing these offsets.
-				ad = 3;
+				// index is fixed at 3 so the four mission nodes are addressed as index-3 through
+				// index: Culture 0, Science 1, Combat 2, Ingenuity 3. Adding or reordering nodes
+				// here means changing these offsets.
+				index = 3;
 				for(int i=0; i<missions.Count; i++){
 					for(int j=0; j<deck.Count; j++){
 						if(missions.ElementAt(i).id == deck.ElementAt(j).id){
 							// Missions whose type matches none of the four cases are not listed.
 							switch(missions.ElementAt(i).type){
 								case "Culture":
-									tmodeld.Root.Nodes[ad - 3].Nodes.Add(new Node(missions.ElementAt(i).title));
+									tmodeld.Root.Nodes[index - 3].Nodes.Add(new Node(missions.ElementAt(i).title));
 									
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Subtitle = missions.ElementAt(i).subtitle;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Glyph = missions.ElementAt(i).glyph;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Difficulty = missions.ElementAt(i).difficulty;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].GameText = missions.ElementAt(i).gt;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].ID = missions.ElementAt(i).id;
-									tmodeld.Root.Nodes[ad - 3].Nodes[dnode_miss_cult_num].Quantity = deck.ElementAt(j).num.ToString();
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].Subtitle = missions.ElementAt(i).subtitle;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].Glyph = missions.ElementAt(i).glyph;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].Difficulty = missions.ElementAt(i).difficulty;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].Experience = missions.ElementAt(i).experience;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].GameText = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].ID = missions.ElementAt(i).id;
+									tmodeld.Root.Nodes[index - 3].Nodes[dnode_miss_cult_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_cult_num++;
 								break;
 								case "Science":
-									tmodeld.Root.Nodes[ad - 2].Nodes.Add(new Node(missions.ElementAt(i).title));
+									tmodeld.Root.Nodes[index - 2].Nodes.Add(new Node(missions.ElementAt(i).title));
 									
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Subtitle = missions.ElementAt(i).subtitle;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Glyph = missions.ElementAt(i).glyph;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Difficulty = missions.ElementAt(i).difficulty;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].GameText = missions.ElementAt(i).gt;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].ID = missions.ElementAt(i).id;
-									tmodeld.Root.Nodes[ad - 2].Nodes[dnode_miss_sci_num].Quantity = deck.ElementAt(j).num.ToString();
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].Subtitle = missions.ElementAt(i).subtitle;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].Glyph = missions.ElementAt(i).glyph;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].Difficulty = missions.ElementAt(i).difficulty;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].Experience = missions.ElementAt(i).experience;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].GameText = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].ID = missions.ElementAt(i).id;
+									tmodeld.Root.Nodes[index - 2].Nodes[dnode_miss_sci_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_sci_num++;
 								break;
 								case "Combat":
-									tmodeld.Root.Nodes[ad - 1].Nodes.Add(new Node(missions.ElementAt(i).title));
+									tmodeld.Root.Nodes[index - 1].Nodes.Add(new Node(missions.ElementAt(i).title));
 									
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Subtitle = missions.ElementAt(i).subtitle;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Glyph = missions.ElementAt(i).glyph;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Difficulty = missions.ElementAt(i).difficulty;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].GameText = missions.ElementAt(i).gt;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].ID = missions.ElementAt(i).id;
-									tmodeld.Root.Nodes[ad - 1].Nodes[dnode_miss_comb_num].Quantity = deck.ElementAt(j).num.ToString();
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].Subtitle = missions.ElementAt(i).subtitle;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].Glyph = missions.ElementAt(i).glyph;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].Difficulty = missions.ElementAt(i).difficulty;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].Experience = missions.ElementAt(i).experience;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].GameText = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].ID = missions.ElementAt(i).id;
+									tmodeld.Root.Nodes[index - 1].Nodes[dnode_miss_comb_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_comb_num++;
 								break;
 								case "Ingenuity":
-									tmodeld.Root.Nodes[ad].Nodes.Add(new Node(missions.ElementAt(i).title));
+									tmodeld.Root.Nodes[index].Nodes.Add(new Node(missions.ElementAt(i).title));
 									
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Subtitle = missions.ElementAt(i).subtitle;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Glyph = missions.ElementAt(i).glyph;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Difficulty = missions.ElementAt(i).difficulty;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Experience = missions.ElementAt(i).experience;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].GameText = missions.ElementAt(i).gt;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].ID = missions.ElementAt(i).id;
-									tmodeld.Root.Nodes[ad].Nodes[dnode_miss_ing_num].Quantity = deck.ElementAt(j).num.ToString();
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].Subtitle = missions.ElementAt(i).subtitle;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].Glyph = missions.ElementAt(i).glyph;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].Difficulty = missions.ElementAt(i).difficulty;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].Experience = missions.ElementAt(i).experience;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].GameText = missions.ElementAt(i).gt;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].ID = missions.ElementAt(i).id;
+									tmodeld.Root.Nodes[index].Nodes[dnode_miss_ing_num].Quantity = deck.ElementAt(j).num.ToString();
 									dnode_miss_ing_num++;
 								break;
 							}
