@@ -367,14 +367,14 @@ namespace SGDeck
       /// </summary>
       private void cardtree_ColumnClicked (object sender, TreeColumnEventArgs e)
       {
-         TreeColumn column1 = e.Column;
-         if (column1.SortOrder == System.Windows.Forms.SortOrder.Ascending)
+         TreeColumn column = e.Column;
+         if (column.SortOrder == System.Windows.Forms.SortOrder.Ascending)
          {
-            column1.SortOrder = System.Windows.Forms.SortOrder.Descending;
+            column.SortOrder = System.Windows.Forms.SortOrder.Descending;
          }
          else
          {
-            column1.SortOrder = System.Windows.Forms.SortOrder.Ascending;
+            column.SortOrder = System.Windows.Forms.SortOrder.Ascending;
          }
       }
       private void cardtree_NodeMouseDoubleClick (object sender, TreeNodeAdvMouseEventArgs e)

@@ -418,20 +418,20 @@ namespace SGDeck{
             {
                 // This appends to the current status text instead of replacing it.
                 tsstatus.Text += "Opening Collection";
-                OpenFileDialog o = new OpenFileDialog();
+                OpenFileDialog openFileDialog = new OpenFileDialog();
 
-                o.InitialDirectory = "\\";
-                o.Filter = "xml files (*.xml)|*.xml";
-                o.FilterIndex = 1;
-                o.RestoreDirectory = true;
-                o.Title = "Open Collection";
-                o.DefaultExt = ".xml";
+                openFileDialog.InitialDirectory = "\\";
+                openFileDialog.Filter = "xml files (*.xml)|*.xml";
+                openFileDialog.FilterIndex = 1;
+                openFileDialog.RestoreDirectory = true;
+                openFileDialog.Title = "Open Collection";
+                openFileDialog.DefaultExt = ".xml";
 
-                if(o.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if(openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // Only the path and the registry value change here. The list is not read until
                     // load_collection runs.
-                    collection_path = o.FileName;
+                    collection_path = openFileDialog.FileName;
 
                     RegistryKey key = Registry.CurrentUser.CreateSubKey("SGDeck");
                     key.SetValue("Collection Path", collection_path);
@@ -705,9 +705,9 @@ namespace SGDeck{
                 }
 
                 //update ui
-                string[] sp = saveFileDialog.FileName.Split('\\', '/');
-                this.Text = "SGDeck - " + sp.Last();
-                tsstatus.Text = "Loaded " + sp.Last() + " deck";
+                string[] parts = saveFileDialog.FileName.Split('\\', '/');
+                this.Text = "SGDeck - " + parts.Last();
+                tsstatus.Text = "Loaded " + parts.Last() + " deck";
             }
         }
     }
