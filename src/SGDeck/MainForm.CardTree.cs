@@ -98,8 +98,8 @@ namespace SGDeck
                     // Contains test is only made when assoc is not null.
                     if (characters.ElementAt(i).assoc != null)
                     {
-                        // The Contains test depends on the type of assoc, which this method does
-                        // not show.
+                        // assoc is a string, so this is a substring test: "Jaffa, Ancient"
+                        // matches the trait "Ancient".
                         val = characters.ElementAt(i).assoc.Contains(ftrait.Text);
                     }
                     else
